@@ -1,0 +1,12 @@
+using DataTransfer.DTO;
+using GRBase.generico;
+
+namespace BriviRix.Interfaces
+{
+    public interface IAbastecimentosDeCombutiveisView : IView
+    {
+        bool EditaAbastecimento(AbastecimentoDeCombustivelDTO abastecimento, bool isModoConsulta);
+
+        void ApreseentaHistoricoHorimetro(HistoricoDeHorimetroOdometroDTO historico);
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
+
+namespace Infra.Type
+{
+    /// <summary>
+    /// BindingList que guarda todos os itens e mostra só os que atendem à busca, e que sabe ordenar por propriedade.
+    /// </summary>
+    public class ExtendedBindingList<T> : BindingList<T>
+    {
+        private List<T> todos = new List<T>();
+        private string textoParaBusca;
+        private string propriedadeOrdenada;
+        private ListSortDirection direcao;
+
+        public ExtendedBindingList()
+        {
+        }
+
+        public ExtendedBindingList(IEnumerable<T> itens)
+        {
+            Replace(itens);
+        }
+
+        public void AddItem(T item)
+        {
+            todos.Add(item);
+
+            if (atendeABusca(item))
+            {
+                Add(item);
+            }
+        }
+
+        public void ClearAll()
+        {
+            todos.Clear();
+            Clear();
+        }
+
+        public void Replace(IEnumerable<T> itens)
+        {
+            todos = itens.ToList();
+            recarrega();
+        }
+
+        public void RemoveItens(IEnumerable<T> itens)
+        {
+            foreach (var item in itens.ToList())
+            {
+                Remove(item);
+            }
+        }
+
+        public void Search(string texto)
+        {
+            textoParaBusca = texto;
+            recarrega();
+        }
+
+        public void Sort(string nomeDaPropriedade)
+        {
+            var novaDirecao = nomeDaPropriedade == propriedadeOrdenada && direcao == ListSortDirection.Ascending
+                ? ListSortDirection.Descending
+                : ListSortDirection.Ascending;
+
+            Sort(nomeDaPropriedade, novaDirecao);
+        }
+
+        public void Sort(string nomeDaPropriedade, ListSortDirection direcao)
+        {
+            var propriedade = TypeDescriptor.GetProperties(typeof(T)).Find(nomeDaPropriedade, false);
+
+            if (propriedade == null)
+            {
+                return;
+            }
+
+            propriedadeOrdenada = nomeDaPropriedade;
+            this.direcao = direcao;
+
+            todos = direcao == ListSortDirection.Ascending
+                ? todos.OrderBy(i => propriedade.GetValue(i), Comparer<object>.Default).ToList()
+                : todos.OrderByDescending(i => propriedade.GetValue(i), Comparer<object>.Default).ToList();
+
+            recarrega();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            todos.Remove(this[index]);
+            base.RemoveItem(index);
+        }
+
+        protected override void ClearItems()
+        {
+            todos.RemoveAll(i => Items.Contains(i));
+            base.ClearItems();
+        }
+
+        private void recarrega()
+        {
+            var raise = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+
+            Items.Clear();
+
+            foreach (var item in todos.Where(atendeABusca))
+            {
+                Items.Add(item);
+            }
+
+            RaiseListChangedEvents = raise;
+
+            if (raise)
+            {
+                ResetBindings();
+            }
+        }
+
+        private bool atendeABusca(T item)
+        {
+            if (string.IsNullOrWhiteSpace(textoParaBusca))
+            {
+                return true;
+            }
+
+            return TypeDescriptor.GetProperties(typeof(T))
+                .Cast<PropertyDescriptor>()
+                .Where(p => p.PropertyType.IsValueType || p.PropertyType == typeof(string))
+                .Select(p => Convert.ToString(p.GetValue(item), CultureInfo.CurrentCulture))
+                .Any(v => v != null && v.IndexOf(textoParaBusca.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0);
+        }
+    }
+}

@@ -1,0 +1,146 @@
+// Stand-in for the ERP's server (can't be had): in-memory store loaded from the seed file (dados.json), with sessions and transaction log.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace FrotaServer
+{
+    public class Dados
+    {
+        public const string TabelaDeHistorico = "HistoricoDeTransacoes";
+
+        private readonly Dictionary<string, List<JObject>> tabelas = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, int> sessoes = new Dictionary<string, int>();
+
+        public Dados(string arquivoDeDados)
+        {
+            if (string.IsNullOrEmpty(arquivoDeDados))
+            {
+                return;
+            }
+            var semente = (JObject)LeJson(File.ReadAllText(arquivoDeDados));
+            foreach (var propriedade in semente.Properties())
+            {
+                tabelas[propriedade.Name] = ((JArray)propriedade.Value).Cast<JObject>().ToList();
+            }
+        }
+
+        public static JToken LeJson(string texto)
+        {
+            if (string.IsNullOrWhiteSpace(texto))
+            {
+                return null;
+            }
+            using (var leitor = new JsonTextReader(new StringReader(texto)) { DateParseHandling = DateParseHandling.None })
+            {
+                return JToken.ReadFrom(leitor);
+            }
+        }
+
+        public List<JObject> Tabela(string nome)
+        {
+            if (!tabelas.TryGetValue(nome, out var linhas))
+            {
+                linhas = new List<JObject>();
+                tabelas[nome] = linhas;
+            }
+            return linhas;
+        }
+
+        public int ProximoId(string tabela)
+        {
+            return Tabela(tabela).Select(Id).DefaultIfEmpty(0).Max() + 1;
+        }
+
+        public JObject Consulta(string tabela, int id)
+        {
+            return (JObject)Localiza(tabela, id).DeepClone();
+        }
+
+        public JObject Salva(string tabela, JObject registro, string sessionId, string nomeDaTransacao)
+        {
+            var usuario = Usuario(sessionId);
+            var linhas = Tabela(tabela);
+            var copia = (JObject)registro.DeepClone();
+            var id = Id(copia);
+            string descricao;
+            if (id == 0)
+            {
+                id = ProximoId(tabela);
+                copia["Id"] = id;
+                linhas.Add(copia);
+                descricao = "Inclusão";
+            }
+            else
+            {
+                var indice = linhas.IndexOf(Localiza(tabela, id));
+                linhas[indice] = copia;
+                descricao = "Alteração";
+            }
+            copia["TimeStamp"] = DateTime.Now;
+            Registra(nomeDaTransacao, id, usuario, descricao);
+            return (JObject)copia.DeepClone();
+        }
+
+        public void Exclui(string tabela, int id, string sessionId, string nomeDaTransacao)
+        {
+            var usuario = Usuario(sessionId);
+            Tabela(tabela).Remove(Localiza(tabela, id));
+            Registra(nomeDaTransacao, id, usuario, "Exclusão");
+        }
+
+        public string Entra(string usuario)
+        {
+            var linha = Tabela("Usuarios").FirstOrDefault(u => string.Equals((string)u["Login"], usuario, StringComparison.OrdinalIgnoreCase));
+            if (linha == null)
+            {
+                throw new Exception("Usuário não encontrado.");
+            }
+            var sessionId = Guid.NewGuid().ToString();
+            sessoes[sessionId] = Id(linha);
+            return sessionId;
+        }
+
+        public JObject Usuario(string sessionId)
+        {
+            if (sessionId == null || !sessoes.TryGetValue(sessionId, out var idUsuario))
+            {
+                throw new Exception("Sessão inválida.");
+            }
+            return Tabela("Usuarios").First(u => Id(u) == idUsuario);
+        }
+
+        private JObject Localiza(string tabela, int id)
+        {
+            var linha = Tabela(tabela).FirstOrDefault(r => Id(r) == id);
+            if (linha == null)
+            {
+                throw new Exception($"Registro {id} não encontrado em {tabela}.");
+            }
+            return linha;
+        }
+
+        private void Registra(string nomeDaTransacao, int idRegistro, JObject usuario, string descricao)
+        {
+            var historico = new JObject
+            {
+                ["Id"] = ProximoId(TabelaDeHistorico),
+                ["Tabela"] = nomeDaTransacao,
+                ["IdRegistro"] = idRegistro,
+                ["Data"] = DateTime.Now,
+                ["Usuario"] = (string)usuario["Nome"],
+                ["Descricao"] = descricao
+            };
+            Tabela(TabelaDeHistorico).Add(historico);
+        }
+
+        private static int Id(JObject registro)
+        {
+            var id = registro["Id"];
+            return id == null || id.Type == JTokenType.Null ? 0 : (int)id;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+// Stand-in for the ERP's server (can't be had): fleet service; this file holds the maintenance types (other areas go in Frota.*.cs).
+using System;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace FrotaServer.Servicos
+{
+    public partial class Frota
+    {
+        private const string TabelaDeTiposDeManutencoes = "TiposDeManutencoes";
+        private const string TransacaoDeTiposDeManutencoes = "TIPOS DE MANUTENÇÕES";
+
+        private readonly Dados dados;
+
+        public Frota(Dados dados)
+        {
+            this.dados = dados;
+        }
+
+        public JArray ListaTiposDeManutencoes(string sessionId)
+        {
+            var comparador = StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true);
+            return new JArray(dados.Tabela(TabelaDeTiposDeManutencoes)
+                .OrderBy(t => (string)t["Descricao"], comparador)
+                .Select(t => t.DeepClone()));
+        }
+
+        public JObject ConsultaTipoDeManutencao(string sessionId, int id)
+        {
+            return dados.Consulta(TabelaDeTiposDeManutencoes, id);
+        }
+
+        public JObject SalvaTipoDeManutencao(string sessionId, JObject tipo)
+        {
+            if (string.IsNullOrWhiteSpace((string)tipo?["Descricao"]))
+            {
+                throw new Exception("Descrição não informada!");
+            }
+            var salvo = dados.Salva(TabelaDeTiposDeManutencoes, tipo, sessionId, TransacaoDeTiposDeManutencoes);
+            return Identificador(salvo);
+        }
+
+        public void ExcluiTipoDeManutencao(string sessionId, int id)
+        {
+            dados.Exclui(TabelaDeTiposDeManutencoes, id, sessionId, TransacaoDeTiposDeManutencoes);
+        }
+
+        private static JObject Identificador(JObject registro)
+        {
+            return new JObject
+            {
+                ["Id"] = registro["Id"],
+                ["TimeStamp"] = registro["TimeStamp"]
+            };
+        }
+    }
+}

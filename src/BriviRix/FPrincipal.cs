@@ -17,6 +17,7 @@ namespace BriviRix
         {
             Text = "BriviRix Frota";
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1024, 720);
             WindowState = FormWindowState.Maximized;
 
             adiciona("Tipos de manutenção", () => new TiposDeManutencoesView());

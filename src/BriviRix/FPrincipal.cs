@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using BriviRix.MDIChilds;
 using BriviRix.Views;
 
 namespace BriviRix
@@ -20,6 +21,8 @@ namespace BriviRix
             WindowState = FormWindowState.Maximized;
 
             adiciona("Tipos de manutenção", () => new TiposDeManutencoesView());
+            adiciona("Integração CTA Smart", () => new IntegracaoCTASmartMdiChildView());
+            adiciona("Integração Nuntec", () => new IntegracaoNuntecMdiChildView());
 
             menu.Items.Add(mnFrota);
             MainMenuStrip = menu;

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 namespace BriviRix.MDIChilds
 {
-    using IxsaVan.generico;
-    using IxsaVan;
+    using GRBase.generico;
+    using GRBase;
     using DataTransfer.DTO;
     using UserControls;
     using Interfaces;
@@ -22,6 +22,8 @@ namespace BriviRix.MDIChilds
             var userControl = new IntegracaoCTASmartUserControl(this.Handle);
             elementHost.Child = userControl;
             elementHost.Visible = true;
+            elementHost.SendToBack();
+            tbLocalizar.TextChanged += (s, a) => ((GRBase.Interfaces.ISearchable)userControl.DataContext).TextToSearch = tbLocalizar.Text;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace BriviRix.UserControls
     using Presentation.Infra.Tree;
     using System.Windows.Interop;
     using PdfUtility;
-    using IxsaVan;
+    using GRBase;
 
     /// <summary>
     /// Interaction logic for IntegracaoNuntecUserControl.xaml

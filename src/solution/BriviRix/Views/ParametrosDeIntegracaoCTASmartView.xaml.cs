@@ -1,6 +1,6 @@
 using System.Windows;
 using DataTransfer.DTO;
-using IxsaVan.selecao.Views;
+using GRBase.selecao.Views;
 using BriviRix.Interfaces;
 using BriviRix.ViewModels;
 

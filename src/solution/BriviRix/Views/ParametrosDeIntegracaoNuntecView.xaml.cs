@@ -1,6 +1,6 @@
 using System.Windows;
 using DataTransfer.DTO;
-using IxsaVan.selecao.Views;
+using GRBase.selecao.Views;
 using BriviRix.Interfaces;
 using BriviRix.ViewModels;
 
@@ -15,6 +15,7 @@ namespace BriviRix.Views
             InitializeComponent();
             DataContext = this.viewModel = new ParametrosDeIntegracaoNuntecViewModel(this, parametros);
             MaterialDesignThemes.Wpf.ElevationAssist.SetElevation(this, MaterialDesignThemes.Wpf.Elevation.Dp0);
+            tbSenha.Password = viewModel.Senha ?? string.Empty;
         }
 
         public ContaContabilDTO SelecionaContaContabil(bool isMostrarContasInativas)
@@ -60,6 +61,11 @@ namespace BriviRix.Views
         private void btSelecionarCentroDeCustos_OnClick(object sender, RoutedEventArgs e)
         {
             viewModel.SelecionaCentroDeCustosConsumo();
+        }
+
+        private void tbSenha_OnPasswordChanged(object sender, RoutedEventArgs e)
+        {
+            viewModel.Senha = tbSenha.Password;
         }
 
         private void btSalvar_OnClick(object sender, RoutedEventArgs e)

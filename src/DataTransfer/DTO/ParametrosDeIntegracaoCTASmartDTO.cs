@@ -1,0 +1,26 @@
+namespace DataTransfer.DTO
+{
+    public class ParametrosDeIntegracaoCTASmartDTO
+    {
+        public bool IsIntegracaoAtiva { get; set; }
+        public string EnderecoDoServidor { get; set; }
+        public string Token { get; set; }
+        public ContaContabilDTO ContaContabilConsumo { get; set; }
+        public CentroDeCustoDTO CentroDeCustosConsumo { get; set; }
+
+        public class ContaContabilDTO
+        {
+            public int? Id { get; set; }
+            public string Classificacao { get; set; }
+            public int CodigoReduzido { get; set; }
+            public string Nome { get; set; }
+            public bool IsExigeCentroDeCustos { get; set; }
+        }
+
+        public class CentroDeCustoDTO
+        {
+            public int? Id { get; set; }
+            public string Nome { get; set; }
+        }
+    }
+}

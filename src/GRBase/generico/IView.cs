@@ -13,5 +13,7 @@ namespace GRBase.generico
         bool Confirma(string mensagem);
 
         void Fecha(bool ok);
+
+        void ApresentaHistoricoDeTransacoes(string tabela, int id, string descricao);
     }
 }

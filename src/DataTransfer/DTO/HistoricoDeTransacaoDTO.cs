@@ -1,0 +1,11 @@
+using System;
+
+namespace DataTransfer.DTO
+{
+    public class HistoricoDeTransacaoDTO
+    {
+        public DateTime Data { get; set; }
+        public string Usuario { get; set; }
+        public string Descricao { get; set; }
+    }
+}

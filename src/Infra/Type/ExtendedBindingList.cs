@@ -27,11 +27,13 @@ namespace Infra.Type
 
         public void AddItem(T item)
         {
-            todos.Add(item);
-
             if (atendeABusca(item))
             {
                 Add(item);
+            }
+            else
+            {
+                todos.Add(item);
             }
         }
 
@@ -87,6 +89,13 @@ namespace Infra.Type
                 : todos.OrderByDescending(i => propriedade.GetValue(i), Comparer<object>.Default).ToList();
 
             recarrega();
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            var posicao = index < Count ? todos.IndexOf(this[index]) : -1;
+            todos.Insert(posicao < 0 ? todos.Count : posicao, item);
+            base.InsertItem(index, item);
         }
 
         protected override void RemoveItem(int index)

@@ -20,6 +20,7 @@ namespace BriviRix
             WindowState = FormWindowState.Maximized;
 
             adiciona("Tipos de manutenção", () => new TiposDeManutencoesView());
+            adiciona("Regras de manutenção", () => new RegrasDeManutencaoView());
 
             menu.Items.Add(mnFrota);
             MainMenuStrip = menu;

@@ -34,21 +34,21 @@ namespace BriviRix.Views
             this.panelDados = new System.Windows.Forms.Panel();
             this.panelLayoutInterno = new System.Windows.Forms.TableLayoutPanel();
             this.label6 = new System.Windows.Forms.Label();
-            this.lookupTipoDeManutencao = new IxsaVan.components.LookupTextBox();
+            this.lookupTipoDeManutencao = new GRBase.components.LookupTextBox();
             this.lbUltimaLeituraDeHorimetroOdometro = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.panelPrimeiraOcorrencia = new System.Windows.Forms.FlowLayoutPanel();
-            this.tbHorasPrimeiraOcorrencia = new IxsaVan.components.NumericTextBox();
-            this.tbKmPrimeiraOcorrencia = new IxsaVan.components.NumericTextBox();
-            this.tbDataPrimeiraOcorrencia = new IxsaVan.components.DateTextBox();
+            this.tbHorasPrimeiraOcorrencia = new GRBase.components.NumericTextBox();
+            this.tbKmPrimeiraOcorrencia = new GRBase.components.NumericTextBox();
+            this.tbDataPrimeiraOcorrencia = new GRBase.components.DateTextBox();
             this.lbUnidade = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.ckIsAtiva = new System.Windows.Forms.CheckBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.lookupItemDeImobilizado = new IxsaVan.components.LookupTextBox();
+            this.lookupItemDeImobilizado = new GRBase.components.LookupTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.panelFrequencia = new System.Windows.Forms.FlowLayoutPanel();
-            this.tbCiclo = new IxsaVan.components.NumericTextBox();
+            this.tbCiclo = new GRBase.components.NumericTextBox();
             this.cbTipoDeCiclo = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.tbObservacoes = new System.Windows.Forms.TextBox();
@@ -161,7 +161,7 @@ namespace BriviRix.Views
             this.lookupTipoDeManutencao.SelectedId = new int?();
             this.lookupTipoDeManutencao.Size = new System.Drawing.Size(555, 21);
             this.lookupTipoDeManutencao.TabIndex = 4;
-            this.lookupTipoDeManutencao.DataSourceNeeded += new IxsaVan.components.LookupTextBox.DataSourceNeededHandler(this.lookupTipoDeManutencao_DataSourceNeeded);
+            this.lookupTipoDeManutencao.DataSourceNeeded += new GRBase.components.LookupTextBox.DataSourceNeededHandler(this.lookupTipoDeManutencao_DataSourceNeeded);
             // 
             // lbUltimaLeituraDeHorimetroOdometro
             // 
@@ -285,7 +285,7 @@ namespace BriviRix.Views
             this.lookupItemDeImobilizado.SelectedId = new int?();
             this.lookupItemDeImobilizado.Size = new System.Drawing.Size(555, 21);
             this.lookupItemDeImobilizado.TabIndex = 2;
-            this.lookupItemDeImobilizado.DataSourceNeeded += new IxsaVan.components.LookupTextBox.DataSourceNeededHandler(this.lookupItemDeImobilizado_DataSourceNeeded);
+            this.lookupItemDeImobilizado.DataSourceNeeded += new GRBase.components.LookupTextBox.DataSourceNeededHandler(this.lookupItemDeImobilizado_DataSourceNeeded);
             // 
             // label5
             // 
@@ -481,17 +481,17 @@ namespace BriviRix.Views
         private System.Windows.Forms.TableLayoutPanel panelLayoutExterno;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tbObservacoes;
-        private IxsaVan.components.LookupTextBox lookupItemDeImobilizado;
-        private IxsaVan.components.LookupTextBox lookupTipoDeManutencao;
+        private GRBase.components.LookupTextBox lookupItemDeImobilizado;
+        private GRBase.components.LookupTextBox lookupTipoDeManutencao;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.ComboBox cbTipoDeCiclo;
         private System.Windows.Forms.FlowLayoutPanel panelFrequencia;
-        private IxsaVan.components.NumericTextBox tbCiclo;
+        private GRBase.components.NumericTextBox tbCiclo;
         private System.Windows.Forms.FlowLayoutPanel panelPrimeiraOcorrencia;
-        private IxsaVan.components.NumericTextBox tbHorasPrimeiraOcorrencia;
-        private IxsaVan.components.NumericTextBox tbKmPrimeiraOcorrencia;
-        private IxsaVan.components.DateTextBox tbDataPrimeiraOcorrencia;
+        private GRBase.components.NumericTextBox tbHorasPrimeiraOcorrencia;
+        private GRBase.components.NumericTextBox tbKmPrimeiraOcorrencia;
+        private GRBase.components.DateTextBox tbDataPrimeiraOcorrencia;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label lbUnidade;
         private System.Windows.Forms.Label lbUltimaLeituraDeHorimetroOdometro;

@@ -1,5 +1,5 @@
 using DataTransfer.DTO;
-using IxsaVan.generico;
+using GRBase.generico;
 using Presentation.Infra.Lookup;
 using System;
 using System.ComponentModel;
@@ -77,7 +77,7 @@ namespace BriviRix.Views
 
         private void numericTextBox_Validating(object sender, CancelEventArgs e)
         {
-            IxsaVan.components.NumericTextBox textBox = sender as IxsaVan.components.NumericTextBox;
+            GRBase.components.NumericTextBox textBox = sender as GRBase.components.NumericTextBox;
 
             if (textBox.Text == null || textBox.Text.Trim().Length == 0)
             {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Domain.selectable;
 
 namespace GRBase.generico
 {
@@ -13,5 +15,10 @@ namespace GRBase.generico
         bool Confirma(string mensagem);
 
         void Fecha(bool ok);
+
+        /// <summary>
+        /// Lista de marcar: devolve os ids marcados, ou null se o usuário cancelar.
+        /// </summary>
+        List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> selecionados, bool isObrigatorio);
     }
 }

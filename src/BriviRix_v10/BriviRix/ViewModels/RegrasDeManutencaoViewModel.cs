@@ -2,14 +2,14 @@ using Domain.selectable;
 using DataTransfer.DTO;
 using Facilities.classes;
 using Facilities.Caches;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using BriviRix.Interfaces;
 using Infra.Type;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WebserviceClients;
+using Services = WebserviceClients.Services;
 
 namespace BriviRix.ViewModels
 {

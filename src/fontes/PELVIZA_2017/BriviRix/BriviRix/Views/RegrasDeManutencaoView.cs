@@ -1,5 +1,5 @@
-using IxsaVan.generico;
-using IxsaVan.components;
+using GRBase.generico;
+using GRBase.components;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -229,7 +229,7 @@ namespace BriviRix.Views
 
         private void btSelecionarColunas_Click(object sender, EventArgs e)
         {
-            var view = new IxsaVan.selecao.FSelecionaColunas(this.GetType().Name, grid.Columns);
+            var view = new GRBase.selecao.FSelecionaColunas(this.GetType().Name, grid.Columns);
 
             if (view.ShowDialog() != DialogResult.OK) return;
 

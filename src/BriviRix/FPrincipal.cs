@@ -22,6 +22,7 @@ namespace BriviRix
             WindowState = FormWindowState.Maximized;
 
             adiciona("Tipos de manutenção", () => new TiposDeManutencoesView());
+            adiciona("Regras de manutenção", () => new RegrasDeManutencaoView());
             adiciona("Integração CTA Smart", () => new IntegracaoCTASmartMdiChildView());
             adiciona("Integração Nuntec", () => new IntegracaoNuntecMdiChildView());
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Domain.selectable;
 
 namespace GRBase.generico
 {
@@ -15,5 +17,10 @@ namespace GRBase.generico
         void Fecha(bool ok);
 
         void ApresentaHistoricoDeTransacoes(string tabela, int id, string descricao);
+
+        /// <summary>
+        /// Lista de marcar: devolve os ids marcados, ou null se o usuário cancelar.
+        /// </summary>
+        List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> selecionados, bool isObrigatorio);
     }
 }

@@ -1,0 +1,10 @@
+namespace Domain.selectable
+{
+    public class ExtendedSelectableList : SelectableList
+    {
+        public void AddItem(SelectableItem item)
+        {
+            Add(item);
+        }
+    }
+}

@@ -1,11 +1,17 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BriviRix.Views;
+using ClosedXML.Excel;
 using Facilities.classes;
 using GRBase.components;
 using Newtonsoft.Json.Linq;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
+using PdfSharp.Pdf.IO;
 using Xunit;
 
 namespace BriviRix.Tests
@@ -245,6 +251,67 @@ namespace BriviRix.Tests
                 tela = abrePeloMenu(principal);
                 Assert.False(grid(tela).Columns["Situacao"].Visible);
                 Assert.True(grid(tela).Columns["Ciclo"].Visible);
+            }
+        }
+
+        private static string exporta(Form tela, string item, string extensao, params Action<Form>[] respostas)
+        {
+            var antes = DateTime.Now.AddSeconds(-1);
+            using (new Dialogos(respostas.Concat(new Action<Form>[] { f => Dialogos.Clica(f, "OK") }).ToArray()))
+            {
+                Dialogos.Campo<ToolStripMenuItem>(tela, item).PerformClick();
+            }
+            return new DirectoryInfo(Path.GetTempPath()).GetFiles("BriviRix_*" + extensao)
+                .Where(a => a.LastWriteTime >= antes).OrderBy(a => a.LastWriteTime).Last().FullName;
+        }
+
+        private static IEnumerable<string> textos(CObject objeto)
+        {
+            if (objeto is COperator operador && (operador.OpCode.Name == "Tj" || operador.OpCode.Name == "TJ"))
+            {
+                return operador.Operands.SelectMany(textos);
+            }
+            if (objeto is CString texto)
+            {
+                return new[] { texto.Value };
+            }
+            return objeto is CSequence sequencia ? sequencia.SelectMany(textos) : Enumerable.Empty<string>();
+        }
+
+        [Fact]
+        public void ExportacoesGravamAsLinhasDaGradeEAsDescricoesDosFiltros()
+        {
+            using (var principal = new FPrincipal())
+            {
+                var tela = abrePeloMenu(principal);
+                filtra(tela, "miCategorias", "Tratores");
+                Dialogos.Campo<Button>(tela, "btAplicarFiltro").PerformClick();
+                var codigos = coluna(tela, "CodigoDeFrota");
+                var descricoes = coluna(tela, "DescricaoDoItemDeImobilizado");
+
+                using (var planilha = new XLWorkbook(exporta(tela, "mnExportarParaExcel", ".xlsx")))
+                {
+                    var celulas = planilha.Worksheet(1).CellsUsed().Select(c => c.GetString()).ToList();
+                    Assert.Contains("Categoria: Tratores", celulas);
+                    Assert.Contains("Código de Frota", celulas);
+                    Assert.All(descricoes, d => Assert.Contains(d, celulas));
+                    Assert.Equal(codigos.Length, celulas.Count(c => c.StartsWith("CF-")));
+                }
+
+                var orientacao = "";
+                var pdf = exporta(tela, "mnExportarParaPdf", ".pdf", f =>
+                {
+                    orientacao = ((GRBase.generico.FConfiguraImpressao)f).cbOrientacao.Text;
+                    Dialogos.Clica(f, "OK");
+                });
+                using (var documento = PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+                {
+                    var texto = documento.Pages.Cast<PdfSharp.Pdf.PdfPage>().SelectMany(p => textos(ContentReader.ReadContent(p))).ToList();
+                    Assert.Equal("Paisagem", orientacao);
+                    Assert.True(documento.Pages[0].Width.Point > documento.Pages[0].Height.Point);
+                    Assert.Contains("Categoria: Tratores", texto);
+                    Assert.Equal(codigos.OrderBy(c => c), texto.Where(t => t.StartsWith("CF-")).OrderBy(c => c));
+                }
             }
         }
     }

@@ -8,7 +8,7 @@ namespace GRBase.components
     /// Etiqueta de um filtro em uso: o texto (Text, um Label que aceita DataBindings) abre a seleção do filtro,
     /// o "×" o retira.
     /// </summary>
-    public class FilterButton : UserControl
+    public class FilterButton : FlowLayoutPanel
     {
         public delegate void TextClickHandler(object sender, EventArgs e);
 
@@ -28,8 +28,7 @@ namespace GRBase.components
             {
                 AutoSize = true,
                 Cursor = Cursors.Hand,
-                Dock = DockStyle.Left,
-                Padding = new Padding(4, 7, 0, 0)
+                Margin = new Padding(4, 7, 0, 7)
             };
             Text.Click += (sender, e) => TextClick?.Invoke(this, e);
 
@@ -37,16 +36,16 @@ namespace GRBase.components
             {
                 AutoSize = true,
                 Cursor = Cursors.Hand,
-                Dock = DockStyle.Left,
                 ForeColor = Color.DimGray,
-                Padding = new Padding(2, 7, 4, 0),
+                Margin = new Padding(2, 7, 4, 7),
                 Text = "×"
             };
             lbFechar.Click += (sender, e) => CloseIconClick?.Invoke(this, e);
 
-            Controls.Add(lbFechar);
             Controls.Add(Text);
+            Controls.Add(lbFechar);
             BorderStyle = BorderStyle.FixedSingle;
+            WrapContents = false;
         }
     }
 }

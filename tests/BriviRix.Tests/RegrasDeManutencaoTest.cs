@@ -147,7 +147,7 @@ namespace BriviRix.Tests
                 Assert.Equal("Km", unidade);
                 var incluida = ambiente.Servidor.Dados.Tabela("RegrasDeManutencao").Last();
                 Assert.Equal(semeadas + 1, grid(tela).Rows.Count);
-                Assert.Equal(new object[] { 2, 4, "Horas", 100, 7400m, null }, new object[] { (int)incluida["IdItemDeImobilizado"], (int)incluida["IdTipoDeManutencao"], (string)incluida["TipoDeCiclo"], (int)incluida["Ciclo"], (decimal)incluida["HorasPrimeiraOcorrencia"], (DateTime?)incluida["DataPrimeiraOcorrencia"] });
+                Assert.Equal(new object[] { 8, 4, "Horas", 100, 7400m, null }, new object[] { (int)incluida["IdItemDeImobilizado"], (int)incluida["IdTipoDeManutencao"], (string)incluida["TipoDeCiclo"], (int)incluida["Ciclo"], (decimal)incluida["HorasPrimeiraOcorrencia"], (DateTime?)incluida["DataPrimeiraOcorrencia"] });
                 Assert.Contains("100 Horas", coluna(tela, "Ciclo"));
 
                 var id = (int)incluida["Id"];

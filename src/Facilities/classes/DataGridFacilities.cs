@@ -6,6 +6,26 @@ namespace Facilities.classes
     public static class DataGridFacilities
     {
         /// <summary>
+        /// Coluna de texto ligada à propriedade de mesmo nome; sem largura, ocupa o espaço que sobra.
+        /// </summary>
+        public static DataGridViewColumn Coluna(string nome, string titulo, int largura = 0, string formato = null)
+        {
+            var coluna = new DataGridViewTextBoxColumn { Name = nome, DataPropertyName = nome, HeaderText = titulo };
+            coluna.DefaultCellStyle.Format = formato;
+
+            if (largura > 0)
+            {
+                coluna.Width = largura;
+            }
+            else
+            {
+                coluna.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            }
+
+            return coluna;
+        }
+
+        /// <summary>
         /// Quebra os títulos das colunas onde há "_".
         /// </summary>
         public static void WrapColumnHeaders(DataGridView grid)

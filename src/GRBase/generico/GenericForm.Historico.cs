@@ -7,7 +7,12 @@ namespace GRBase.generico
     {
         public void ApresentaHistoricoDeTransacoes(string tabela, int id, string descricao)
         {
-            using (var view = new FHistoricoDeTransacoes(descricao, Auditoria.ListaHistoricoDeTransacoes(Login.SessionId, tabela, id)))
+            var transacoes = Auditoria.ListaHistoricoDeTransacoes(Login.SessionId, tabela, id);
+
+            using (var view = new FConsultaEmGrade("Histórico de transações - " + descricao, transacoes,
+                DataGridFacilities.Coluna("Data", "Data", 130, "dd/MM/yyyy HH:mm:ss"),
+                DataGridFacilities.Coluna("Usuario", "Usuário", 150),
+                DataGridFacilities.Coluna("Descricao", "Transação")))
             {
                 view.ShowDialog();
             }

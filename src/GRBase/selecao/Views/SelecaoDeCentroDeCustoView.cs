@@ -13,8 +13,8 @@ namespace GRBase.selecao.Views
         public SelecaoDeCentroDeCustoView()
             : base("Seleção de centro de custos",
                 () => ContabilidadeGerencial.ListaCentrosDeCustos(Login.SessionId).OrderBy(c => c.Nome),
-                Coluna("Id", "Código", 60),
-                Coluna("Nome", "Nome"))
+                DataGridFacilities.Coluna("Id", "Código", 60),
+                DataGridFacilities.Coluna("Nome", "Nome"))
         {
         }
 

@@ -15,9 +15,9 @@ namespace GRBase.selecao.Views
                 () => ContabilidadeGerencial.ListaContasContabeis(Login.SessionId)
                     .Where(c => isMostrarContasInativas || c.IsAtiva)
                     .OrderBy(c => c.Classificacao),
-                Coluna("Classificacao", "Classificação", 110),
-                Coluna("CodigoReduzido", "Código", 60),
-                Coluna("Nome", "Nome"))
+                DataGridFacilities.Coluna("Classificacao", "Classificação", 110),
+                DataGridFacilities.Coluna("CodigoReduzido", "Código", 60),
+                DataGridFacilities.Coluna("Nome", "Nome"))
         {
         }
 

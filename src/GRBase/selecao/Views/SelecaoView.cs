@@ -31,22 +31,6 @@ namespace GRBase.selecao.Views
 
         protected T Selecionado => grid.CurrentRow?.DataBoundItem as T;
 
-        protected static DataGridViewColumn Coluna(string nome, string titulo, int largura = 0)
-        {
-            var coluna = new DataGridViewTextBoxColumn { Name = nome, DataPropertyName = nome, HeaderText = titulo };
-
-            if (largura > 0)
-            {
-                coluna.Width = largura;
-            }
-            else
-            {
-                coluna.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            }
-
-            return coluna;
-        }
-
         private void view_Load(object sender, EventArgs e)
         {
             try

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using DataTransfer.DTO;
 using Domain.selectable;
 
 namespace GRBase.generico
@@ -22,5 +23,19 @@ namespace GRBase.generico
         /// Lista de marcar: devolve os ids marcados, ou null se o usuário cancelar.
         /// </summary>
         List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> selecionados, bool isObrigatorio);
+
+        bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
+
+        /// <summary>
+        /// Escolha de um item da lista: devolve o escolhido, ou null se o usuário cancelar.
+        /// </summary>
+        SelectableItem SelecionaItem(string titulo, ExtendedSelectableList itens);
+
+        /// <summary>
+        /// Edita as datas do período; false se o usuário cancelar.
+        /// </summary>
+        bool EditaPeriodo(BasicPeriodoDTO periodo);
+
+        void ConsultaDocumentosVinculados(string titulo, string tipo, int id);
     }
 }

@@ -5,6 +5,8 @@ namespace GRBase.viewModel
     /// </summary>
     public enum EFuncao
     {
+        FrotaManutencaoAgendada_EditarPrevisto = 1015,
+        FrotaManutencaoAgendada_EditarRealizado = 1016,
         FrotaIntegracaoNuntec_Sincroniza = 1176
     }
 }

@@ -665,7 +665,7 @@ namespace BriviRix.Views
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.Add(global::BriviRix.Properties.Resources.filter);
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "filter.png");
             // 

@@ -1,14 +1,10 @@
 using Domain.selectable;
 using Domain.service;
 using Facilities.classes;
-using Facilities.Forms;
 using Facilities.Services;
-using GR.Presentation.Infra.Forms;
 using GRBase.generico;
-using GRBase.servicos;
 using GRBase.viewModel;
 using BriviRix.Interfaces;
-using BriviRix.Services;
 using Infra.Type;
 using Infra.TypeExtension;
 using Newtonsoft.Json;
@@ -19,7 +15,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DataTransfer.DTO;
 using Constants;
-using Facilities.form;
 
 namespace BriviRix.ViewModels
 {
@@ -834,7 +829,7 @@ namespace BriviRix.ViewModels
 
                 BasicPeriodoDTO.Copy(periodoClone, Filtro.PeriodoRealizacao);
 
-                Filtro.IsFiltrarPeriodoRealizacao = true;
+                IsFiltrarPeriodoRealizacao = true;
                 notify(nameof(DescricaoDoPeriodoRealizacao));
                 IsBotoesDoFiltroVisiveis = true;
             }
@@ -866,7 +861,7 @@ namespace BriviRix.ViewModels
                 if (idsSituacoesSelecionadas is null)
                     return;
 
-                Filtro.IsFiltrarSituacoes = true;
+                IsFiltrarSituacoes = true;
 
                 Filtro.Situacoes = new List<string>();
                 if (idsSituacoesSelecionadas.Contains(1)) Filtro.Situacoes.Add("Realizada");

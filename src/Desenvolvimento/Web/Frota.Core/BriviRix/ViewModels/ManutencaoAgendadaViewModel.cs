@@ -4,7 +4,7 @@ using GRBase.viewModel;
 using Infra.TypeExtension;
 using DataTransfer.DTO;
 using Facilities.classes;
-using WebserviceClients;
+using Services = WebserviceClients.Services;
 using System.Text;
 
 namespace BriviRix.ViewModels
@@ -243,7 +243,7 @@ namespace BriviRix.ViewModels
 			}
 			finally
 			{
-				view.showWaitCursor();
+				view.showDefaultCursor();
 			}
 		}
 

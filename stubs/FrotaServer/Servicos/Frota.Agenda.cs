@@ -1,0 +1,122 @@
+// Stand-in for the ERP's server (can't be had): fleet service, the maintenance schedule (what is due per asset and type, and what was done).
+using System;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace FrotaServer.Servicos
+{
+    public partial class Frota
+    {
+        private const string TabelaDeManutencoesAgendadas = "ManutencoesAgendadas";
+        private const string TransacaoDaAgendaDeManutencoes = "AGENDA DE MANUTENÇÕES";
+
+        private static readonly string[] camposDaManutencaoAgendada =
+        {
+            "Id", "TimeStamp", "IdRegra", "IdItemDeImobilizado", "IdTipoDeManutencao", "TipoDeCiclo",
+            "DataPrevista", "HorimetroPrevisto", "KmPrevisto", "DataRealizada", "HorimetroRealizado", "KmRealizado", "Observacoes"
+        };
+
+        /// <summary>
+        /// Manutenções agendadas dos bens das categorias e unidades de negócio e dos tipos do filtro (um filtro ligado
+        /// e sem ids não restringe); no período, as que têm a data de realização (a realizada, ou a prevista enquanto
+        /// não realizada) dentro dele; nas situações, as realizadas (com data realizada) e/ou as a realizar.
+        /// </summary>
+        public JObject ConsultaAgenda(string sessionId, JObject filtro)
+        {
+            var imobilizado = new Imobilizado(dados);
+            var manutencoes = dados.Tabela(TabelaDeManutencoesAgendadas)
+                .Select(m => new { Manutencao = m, Bem = imobilizado.ItemDeImobilizado((int)m["IdItemDeImobilizado"]) })
+                .Where(m => atende(filtro, "Categorias", (int?)m.Bem?["IdCategoria"])
+                    && atende(filtro, "TiposDeManutencao", (int?)m.Manutencao["IdTipoDeManutencao"])
+                    && atende(filtro, "UnidadesDeNegocio", (int?)m.Bem?["IdUnidadeDeNegocio"])
+                    && atendePeriodo(filtro, m.Manutencao)
+                    && atendeSituacao(filtro, m.Manutencao))
+                .OrderBy(m => (string)m.Bem?["Descricao"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
+                .ThenBy(m => (int)m.Manutencao["Id"])
+                .ToList();
+
+            var itens = new JArray(manutencoes.Select(m =>
+            {
+                var item = camposDe(m.Manutencao);
+                item.Remove("Observacoes");
+                item["IdCategoriaDeImobilizado"] = m.Bem?["IdCategoria"];
+                item["IdUnidadeDeNegocio"] = m.Bem?["IdUnidadeDeNegocio"];
+                return item;
+            }));
+            var bens = manutencoes.Where(m => m.Bem != null).Select(m => m.Bem).GroupBy(b => (int)b["Id"]).Select(g => g.First()).ToList();
+
+            return new JObject
+            {
+                ["Itens"] = itens,
+                ["ItensDeImobilizado"] = new JArray(bens),
+                ["Categorias"] = referenciados("CategoriasDeImobilizado", bens.Select(b => (int?)b["IdCategoria"])),
+                ["UnidadesDeNegocio"] = referenciados("UnidadesDeNegocio", bens.Select(b => (int?)b["IdUnidadeDeNegocio"])),
+                ["TiposDeManutencao"] = referenciados(TabelaDeTiposDeManutencoes, manutencoes.Select(m => (int?)m.Manutencao["IdTipoDeManutencao"]))
+            };
+        }
+
+        /// <summary>
+        /// A manutenção agendada com o bem (código de frota, categoria, unidade de negócio) e o tipo de manutenção.
+        /// </summary>
+        public JObject ConsultaManutencaoAgendada(string sessionId, int id)
+        {
+            var manutencao = camposDe(dados.Consulta(TabelaDeManutencoesAgendadas, id));
+            var bem = new Imobilizado(dados).ItemDeImobilizado((int)manutencao["IdItemDeImobilizado"]);
+            var tipo = dados.Tabela(TabelaDeTiposDeManutencoes).FirstOrDefault(t => (int)t["Id"] == (int)manutencao["IdTipoDeManutencao"]);
+
+            manutencao["CodigoDeFrota"] = bem?["CodigoDeFrota"];
+            manutencao["DescricaoDoItemDeImobilizado"] = bem?["Descricao"];
+            manutencao["IdCategoriaDeImobilizado"] = bem?["IdCategoria"];
+            manutencao["NomeDaCategoriaDeImobilizado"] = bem?["NomeDaCategoria"];
+            manutencao["IdUnidadeDeNegocio"] = bem?["IdUnidadeDeNegocio"];
+            manutencao["NomeDaUnidadeDeNegocio"] = bem?["NomeDaUnidadeDeNegocio"];
+            manutencao["DescricaoDoTipoDeManutencao"] = tipo?["Descricao"];
+            return manutencao;
+        }
+
+        public JObject SalvaManutencaoAgendada(string sessionId, JObject manutencao)
+        {
+            return Identificador(dados.Salva(TabelaDeManutencoesAgendadas, camposDe(manutencao), sessionId, TransacaoDaAgendaDeManutencoes));
+        }
+
+        public void ExcluiManutencoesAgendadas(string sessionId, int[] ids)
+        {
+            foreach (var id in ids ?? new int[0])
+            {
+                dados.Exclui(TabelaDeManutencoesAgendadas, id, sessionId, TransacaoDaAgendaDeManutencoes);
+            }
+        }
+
+        private static JObject camposDe(JObject manutencao)
+        {
+            return new JObject(camposDaManutencaoAgendada.Select(c => new JProperty(c, manutencao[c]?.DeepClone())));
+        }
+
+        private static bool isRealizada(JObject manutencao)
+        {
+            return (DateTime?)manutencao["DataRealizada"] != null;
+        }
+
+        private static bool atendePeriodo(JObject filtro, JObject manutencao)
+        {
+            if (!((bool?)filtro?["IsFiltrarPeriodoRealizacao"] ?? false))
+            {
+                return true;
+            }
+            var periodo = filtro["PeriodoRealizacao"];
+            var data = (DateTime?)manutencao["DataRealizada"] ?? (DateTime?)manutencao["DataPrevista"];
+            return data.HasValue && data.Value.Date >= ((DateTime)periodo["DataInicial"]).Date && data.Value.Date <= ((DateTime)periodo["DataFinal"]).Date;
+        }
+
+        private static bool atendeSituacao(JObject filtro, JObject manutencao)
+        {
+            var situacoes = (filtro?["Situacoes"] as JArray)?.Select(s => (string)s).ToList();
+            if (!((bool?)filtro?["IsFiltrarSituacoes"] ?? false) || situacoes == null || situacoes.Count == 0)
+            {
+                return true;
+            }
+            return situacoes.Contains(isRealizada(manutencao) ? "Realizada" : "A Realizar");
+        }
+    }
+}

@@ -151,11 +151,11 @@ namespace BriviRix.Tests
                 var tela = abrePeloMenu(principal);
                 var semeadas = ambiente.Servidor.Dados.Tabela("ManutencoesAgendadas").Count;
                 Assert.Equal(semeadas, grid(tela).Rows.Count);
-                Assert.Equal(new object[] { leitura(1).ToString("#,##0.00 horas"), 4500m.ToString("#,##0.00 horas"), 4505m.ToString("#,##0.00 horas") }, ciclo(tela, 2));
+                Assert.Equal(new object[] { leitura(7).ToString("#,##0.00 horas"), 4500m.ToString("#,##0.00 horas"), 4505m.ToString("#,##0.00 horas") }, ciclo(tela, 2));
                 Assert.Equal(new object[] { null, "15/01/2026", "20/01/2026" }, ciclo(tela, 4));
-                Assert.Equal(new object[] { leitura(5).ToString("#,##0.00 km"), 155000m.ToString("#,##0.00 km"), null }, ciclo(tela, 7));
+                Assert.Equal(new object[] { leitura(11).ToString("#,##0.00 km"), 155000m.ToString("#,##0.00 km"), null }, ciclo(tela, 7));
 
-                using (new Dialogos(f => escolhe(f, "Hilux"), f => escolhe(f, "Troca de filtros"), f => escolhe(f, "Km"),
+                using (new Dialogos(f => escolhe(f, "VL-001"), f => escolhe(f, "Troca de filtros"), f => escolhe(f, "Km"),
                     f => { digita(f, "tbKmPrevisto", "50000"); Dialogos.Clica(f, "Salvar"); }))
                 {
                     clica(tela, "btIncluir");

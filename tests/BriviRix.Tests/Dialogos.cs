@@ -15,6 +15,8 @@ namespace BriviRix.Tests
         private readonly HashSet<Form> emAtendimento = new HashSet<Form>();
         private readonly Timer timer = new Timer { Interval = 50 };
 
+        private Exception falha;
+
         public List<string> Mensagens { get; } = new List<string>();
 
         public Dialogos(params Action<Form>[] respostas)
@@ -72,14 +74,30 @@ namespace BriviRix.Tests
             var resposta = respostas.Count > 0 ? respostas.Dequeue() : (f => f.Close());
             form.BeginInvoke((Action)(() =>
             {
-                resposta(form);
+                try
+                {
+                    resposta(form);
+                }
+                catch (Exception ex)
+                {
+                    falha = falha ?? ex;
+                    form.Close();
+                }
                 emAtendimento.Remove(form);
             }));
         }
 
+        /// <summary>
+        /// Uma resposta que falhou fecha o diálogo e faz o teste falhar aqui.
+        /// </summary>
         public void Dispose()
         {
             timer.Dispose();
+
+            if (falha != null)
+            {
+                throw new Exception("Resposta a um diálogo falhou: " + falha.Message, falha);
+            }
         }
     }
 }

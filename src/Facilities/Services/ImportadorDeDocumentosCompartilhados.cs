@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using DataTransfer.DTO;
@@ -21,7 +22,7 @@ namespace Facilities.Services
 
         public void Importa(string titulo, string tipo, int id)
         {
-            using (var dialogo = new OpenFileDialog { Title = titulo, Multiselect = true })
+            using (var dialogo = new OpenFileDialog { Title = titulo, Multiselect = true, InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) })
             {
                 if (dialogo.ShowDialog() != DialogResult.OK)
                     return;

@@ -23,6 +23,7 @@ namespace BriviRix
 
             adiciona("Tipos de manutenção", () => new TiposDeManutencoesView());
             adiciona("Regras de manutenção", () => new RegrasDeManutencaoView());
+            adiciona("Abastecimentos de combustíveis", () => new AbastecimentosDeCombustiveisView());
             adiciona("Integração CTA Smart", () => new IntegracaoCTASmartMdiChildView());
             adiciona("Integração Nuntec", () => new IntegracaoNuntecMdiChildView());
 

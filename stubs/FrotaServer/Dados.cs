@@ -15,6 +15,11 @@ namespace FrotaServer
         private readonly Dictionary<string, List<JObject>> tabelas = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, int> sessoes = new Dictionary<string, int>();
 
+        /// <summary>
+        /// A sessão que a requisição REST em curso informou no cabeçalho SessionId (as rotas não a recebem como argumento).
+        /// </summary>
+        public string SessionIdDaRequisicao { get; set; }
+
         public Dados(string arquivoDeDados)
         {
             if (string.IsNullOrEmpty(arquivoDeDados))

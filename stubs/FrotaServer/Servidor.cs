@@ -130,6 +130,7 @@ namespace FrotaServer
                     }
                     else
                     {
+                        Dados.SessionIdDaRequisicao = contexto.Request.Headers["SessionId"];
                         encontrado = ExecutaRota(metodoHttp, caminho, texto, out resultado);
                     }
                 }

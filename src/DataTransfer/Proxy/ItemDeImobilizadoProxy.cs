@@ -16,5 +16,9 @@ namespace DataTransfer.Proxy
         public string UnidadeDeTrabalho { get; set; }
         public decimal? HorimetroOdometroAtual { get; set; }
         public bool IsAtivo { get; set; }
+        public bool ConsomeCombustivel { get; set; }
+        public string RelacaoDePosse { get; set; }
+        public int? IdProprietario { get; set; }
+        public string NomeDoProprietario { get; set; }
     }
 }

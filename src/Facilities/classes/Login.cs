@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using WebserviceClients.Services;
 
 namespace Facilities.classes
@@ -36,6 +37,21 @@ namespace Facilities.classes
         public static void SetPreferencia(string chave, string valor)
         {
             Seguranca.SetPreferencia(SessionId, chave, valor);
+        }
+
+        public static void SetPreferencia(string chave, int? valor)
+        {
+            SetPreferencia(chave, valor?.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public static int? GetPreferenciaAsInt(string chave, int? valorPadrao)
+        {
+            return int.TryParse(GetPreferencia(chave), NumberStyles.Integer, CultureInfo.InvariantCulture, out var valor) ? valor : valorPadrao;
+        }
+
+        public static int GetPreferenciaAsInt(string chave, int valorPadrao)
+        {
+            return GetPreferenciaAsInt(chave, (int?)valorPadrao).Value;
         }
     }
 }

@@ -140,7 +140,10 @@ namespace BriviRix.ViewModels
             try
             {
                 view.showWaitCursor();
+                var sumario = Abastecimentos[Abastecimentos.LastIndex];
+                Abastecimentos.Remove(sumario);
                 Abastecimentos.Sort(nomeDaPropriedade, ListSortDirection.Descending);
+                Abastecimentos.AddItem(sumario);
             }
             catch (Exception ex)
             {
@@ -464,6 +467,7 @@ namespace BriviRix.ViewModels
             item.DataReferencia = dto.DataReferencia;
             item.HorimetroOdometro = dto.HorimetroOdometro;
             item.Id = dto.Id;
+            item.IdItemDeImobilizado = dto.ItemDeImobilizado.Id;
             item.IdAnoAgricola = dto.IdAnoAgricola;
             item.IdCentroDeCusto = dto.IdCentroDeCusto;
             item.IdItemDeEstoque = dto.IdItemDeEstoque;

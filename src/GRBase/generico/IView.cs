@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using DataTransfer.DTO;
 using Domain.selectable;
 
 namespace GRBase.generico
@@ -22,5 +23,22 @@ namespace GRBase.generico
         /// Lista de marcar: devolve os ids marcados, ou null se o usuário cancelar.
         /// </summary>
         List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> selecionados, bool isObrigatorio);
+
+        /// <summary>
+        /// Lista de marcar das opções de um filtro automático; as marcas ficam na lista. False se o usuário cancelar.
+        /// </summary>
+        bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
+
+        /// <summary>
+        /// Escolha de uma conta do plano de contas; null se o usuário cancelar.
+        /// </summary>
+        ContaContabilDTO SelecionaContaContabil(bool isMostrarContasInativas);
+
+        /// <summary>
+        /// Escolha de um centro de custos; null se o usuário cancelar.
+        /// </summary>
+        CentroDeCustoDTO SelecionaCentroDeCusto();
+
+        void ApresentaLancamentoContabil(LancamentoContabilDTO lancamento);
     }
 }

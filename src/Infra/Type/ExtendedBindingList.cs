@@ -15,6 +15,9 @@ namespace Infra.Type
         private string textoParaBusca;
         private string propriedadeOrdenada;
         private ListSortDirection direcao;
+        private int linhasFixasNoFim;
+
+        public int LastIndex => Count - 1;
 
         public ExtendedBindingList()
         {
@@ -27,7 +30,12 @@ namespace Infra.Type
 
         public void AddItem(T item)
         {
-            if (atendeABusca(item))
+            if (linhasFixasNoFim > 0)
+            {
+                todos.Add(item);
+                recarrega();
+            }
+            else if (atendeABusca(item))
             {
                 Add(item);
             }
@@ -61,6 +69,20 @@ namespace Infra.Type
         {
             textoParaBusca = texto;
             recarrega();
+        }
+
+        /// <summary>
+        /// Busca que mantém sempre visíveis, no fim, as últimas linhas (um sumário, por exemplo).
+        /// </summary>
+        public void Search(string texto, int linhasFixasNoFim)
+        {
+            this.linhasFixasNoFim = linhasFixasNoFim;
+            Search(texto);
+        }
+
+        public void InsertNewItem(int indice, T item)
+        {
+            InsertItem(indice, item);
         }
 
         public void Sort(string nomeDaPropriedade)
@@ -117,7 +139,9 @@ namespace Infra.Type
 
             Items.Clear();
 
-            foreach (var item in todos.Where(atendeABusca))
+            var fixas = Math.Min(linhasFixasNoFim, todos.Count);
+
+            foreach (var item in todos.Take(todos.Count - fixas).Where(atendeABusca).Concat(todos.Skip(todos.Count - fixas)))
             {
                 Items.Add(item);
             }

@@ -58,6 +58,10 @@ namespace WebserviceClients.Rest
         {
             var requisicao = (HttpWebRequest)WebRequest.Create(endereco.TrimEnd('/') + "/" + caminho);
             requisicao.Method = metodo;
+            if (Facilities.classes.Login.SessionId != null)
+            {
+                requisicao.Headers["SessionId"] = Facilities.classes.Login.SessionId;
+            }
 
             if (metodo == "POST")
             {

@@ -13,5 +13,10 @@ namespace WebserviceClients.Services
         {
             return RestClient.Chama<List<UnidadeDeNegocioDTO>>("Corporativo/ListaUnidadesDeNegocioFilhasAtivas", sessionId);
         }
+
+        public static List<ParametroDeSistemaDTO> ListaParametrosDeSistema(string sessionId)
+        {
+            return RestClient.Chama<List<ParametroDeSistemaDTO>>("Corporativo/ListaParametrosDeSistema", sessionId);
+        }
     }
 }

@@ -13,5 +13,10 @@ namespace WebserviceClients.Services
         {
             return RestClient.Chama<List<ItemDeEstoqueDTO>>("Estoque/ListaItensDeEstoqueAtivos", sessionId);
         }
+
+        public static List<LocalDeArmazenagemDTO> ListaLocaisDeArmazenagemPermitidos(string sessionId)
+        {
+            return RestClient.Chama<List<LocalDeArmazenagemDTO>>("Estoque/ListaLocaisDeArmazenagemPermitidos", sessionId);
+        }
     }
 }

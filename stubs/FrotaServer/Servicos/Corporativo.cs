@@ -23,5 +23,10 @@ namespace FrotaServer.Servicos
                 .OrderBy(u => (string)u["Nome"])
                 .Select(u => new JObject { ["Id"] = u["Id"], ["Nome"] = u["Nome"] }));
         }
+
+        public JArray ListaParametrosDeSistema(string sessionId)
+        {
+            return new JArray(dados.Tabela("ParametrosDeSistema").Select(p => p.DeepClone()));
+        }
     }
 }

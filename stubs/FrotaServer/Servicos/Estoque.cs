@@ -20,5 +20,17 @@ namespace FrotaServer.Servicos
                 .OrderBy(i => (string)i["Nome"])
                 .Select(i => i.DeepClone()));
         }
+
+        /// <summary>
+        /// Locais de armazenagem ativos em que o usuário da sessão pode movimentar estoque.
+        /// </summary>
+        public JArray ListaLocaisDeArmazenagemPermitidos(string sessionId)
+        {
+            var idUsuario = (int)dados.Usuario(sessionId)["Id"];
+            return new JArray(dados.Tabela("LocaisDeArmazenagem")
+                .Where(l => (bool)l["IsAtivo"] && l["IdsUsuarios"].Values<int>().Contains(idUsuario))
+                .OrderBy(l => (string)l["Nome"])
+                .Select(l => new JObject { ["Id"] = l["Id"], ["Nome"] = l["Nome"], ["ArmazenaCombustivel"] = l["ArmazenaCombustivel"] }));
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace BriviRix.Interfaces
 {
     public interface IAbastecimentosDeCombutiveisView : IView
     {
-        bool EditaAbastecimento(AbastecimentoDeCombustivelDTO abastecimento, bool isModoConsulta);
+        bool EditaAbastecimento(AbastecimentoDeCombustivelDTO abastecimento, bool consultando);
 
         void ApreseentaHistoricoHorimetro(HistoricoDeHorimetroOdometroDTO historico);
     }

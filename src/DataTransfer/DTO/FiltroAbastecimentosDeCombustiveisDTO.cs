@@ -1,0 +1,7 @@
+namespace DataTransfer.DTO
+{
+    public class FiltroAbastecimentosDeCombustiveisDTO
+    {
+        public BasicPeriodoDTO Periodo { get; set; }
+    }
+}

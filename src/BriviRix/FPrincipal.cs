@@ -24,6 +24,7 @@ namespace BriviRix
             adiciona("Tipos de manutenção", () => new TiposDeManutencoesView());
             adiciona("Regras de manutenção", () => new RegrasDeManutencaoView());
             adiciona("Agenda de manutenções", () => new AgendaDeManutencoesView());
+            adiciona("Abastecimentos de combustíveis", () => new AbastecimentosDeCombustiveisView());
             adiciona("Integração CTA Smart", () => new IntegracaoCTASmartMdiChildView());
             adiciona("Integração Nuntec", () => new IntegracaoNuntecMdiChildView());
 

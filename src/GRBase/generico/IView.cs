@@ -37,5 +37,17 @@ namespace GRBase.generico
         bool EditaPeriodo(BasicPeriodoDTO periodo);
 
         void ConsultaDocumentosVinculados(string titulo, string tipo, int id);
+
+        /// <summary>
+        /// Escolha de uma conta do plano de contas; null se o usuário cancelar.
+        /// </summary>
+        ContaContabilDTO SelecionaContaContabil(bool isMostrarContasInativas);
+
+        /// <summary>
+        /// Escolha de um centro de custos; null se o usuário cancelar.
+        /// </summary>
+        CentroDeCustoDTO SelecionaCentroDeCusto();
+
+        void ApresentaLancamentoContabil(LancamentoContabilDTO lancamento);
     }
 }

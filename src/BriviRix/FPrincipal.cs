@@ -25,6 +25,7 @@ namespace BriviRix
             adiciona("Regras de manutenção", () => new RegrasDeManutencaoView());
             adiciona("Integração CTA Smart", () => new IntegracaoCTASmartMdiChildView());
             adiciona("Integração Nuntec", () => new IntegracaoNuntecMdiChildView());
+            adiciona("Consumo de combustível", () => new FConsumoDeCombustivel());
 
             menu.Items.Add(mnFrota);
             MainMenuStrip = menu;

@@ -3,7 +3,7 @@ namespace GRBase.generico
     /// <summary>
     /// Tela de lista aberta como filha da janela principal (MDI).
     /// </summary>
-    public class GenericFormChild : GenericForm
+    public partial class GenericFormChild : GenericForm
     {
         public virtual void AtribuiPermissoes()
         {

@@ -8,10 +8,15 @@ namespace Infra.TypeExtension
         private static readonly CultureInfo cultura = CultureInfo.GetCultureInfo("pt-BR");
 
         /// <summary>
-        /// Lê uma data digitada como dd/MM/yyyy, d/M/yy ou ddMMyyyy.
+        /// Lê uma data digitada como dd/MM/yyyy, d/M/yy ou ddMMyyyy; em branco é DateTime.MinValue (não informada).
         /// </summary>
         public static DateTime FormatAndParse(this string texto)
         {
+            if (string.IsNullOrWhiteSpace(texto))
+            {
+                return DateTime.MinValue;
+            }
+
             var formatado = texto.Trim();
 
             if (formatado.Length == 8 && formatado.IndexOf('/') < 0)

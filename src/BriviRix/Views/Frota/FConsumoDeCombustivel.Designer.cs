@@ -48,8 +48,8 @@ namespace BriviRix
             this.btExportar = new System.Windows.Forms.ToolStripDropDownButton();
             this.mnExportarParaExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.mnExportarParaPdf = new System.Windows.Forms.ToolStripMenuItem();
-            this.tbDataInicial = new IxsaVan.components.DateTextBox();
-            this.tbDataFinal = new IxsaVan.components.DateTextBox();
+            this.tbDataInicial = new GRBase.components.DateTextBox();
+            this.tbDataFinal = new GRBase.components.DateTextBox();
             this.btOk = new System.Windows.Forms.Button();
             this.NomeDaCategoriaDeImobilizado = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.NomeDoItemDeImobilizado = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -70,7 +70,7 @@ namespace BriviRix
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.Add(global::BriviRix.Properties.Resources.filter);
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "filter.png");
             // 
@@ -523,8 +523,8 @@ namespace BriviRix
         private System.Windows.Forms.ToolStripButton btConsultarHistoricoHorimetroOdometro;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton btSelecionarColunas;
-        private IxsaVan.components.DateTextBox tbDataInicial;
-        private IxsaVan.components.DateTextBox tbDataFinal;
+        private GRBase.components.DateTextBox tbDataInicial;
+        private GRBase.components.DateTextBox tbDataFinal;
         private System.Windows.Forms.Button btOk;
         private System.Windows.Forms.ToolStripDropDownButton btExportar;
         private System.Windows.Forms.ToolStripMenuItem mnExportarParaExcel;

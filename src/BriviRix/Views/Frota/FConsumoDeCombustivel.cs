@@ -10,14 +10,12 @@ using Domain.selectable;
 using ExcelUtility;
 using Facilities;
 using Facilities.classes;
-using IxsaVan.generico;
-using IxsaVan.selecao;
-using MelreVo.Views;
-using BriviRix.Classes;
+using GRBase.generico;
+using GRBase.selecao;
+using BriviRix.Views;
 using BriviRix.HelperComponents;
 using Infra.TypeExtension;
 using Presentation.Infra.Context;
-using Facilities.Model;
 
 using WebserviceClients;
 using WebserviceClients.Rest;

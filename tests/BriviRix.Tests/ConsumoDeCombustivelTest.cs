@@ -1,0 +1,193 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataTransfer.DTO;
+using Facilities.classes;
+using GRBase.components;
+using Newtonsoft.Json.Linq;
+using WebserviceClients.Services;
+using Xunit;
+
+namespace BriviRix.Tests
+{
+    public class ConsumoDeCombustivelTest : IClassFixture<Ambiente>
+    {
+        private readonly Ambiente ambiente;
+
+        public ConsumoDeCombustivelTest(Ambiente ambiente)
+        {
+            this.ambiente = ambiente;
+            ambiente.Servidor.Dados.Tabela("Preferencias").Clear();
+            Login.Entra("admin");
+
+            var abastecimentos = ambiente.Servidor.Dados.Tabela("AbastecimentosDeCombustiveis");
+            if (abastecimentos.Any(a => (string)a["Origem"] == "Teste de consumo"))
+            {
+                return;
+            }
+            // Trator TR-001 (Hora) e caminhonete VL-001 (Km) em março de 2025, e um abastecimento antes e outro depois dele.
+            abastece(1, "2025-02-27", 990, 45, 270, "Fazenda Santa Rita");
+            abastece(1, "2025-03-03", 1000, 50, 300, "Fazenda Santa Rita");
+            abastece(1, "2025-03-10", 1010, 60, 360, "Fazenda Santa Rita");
+            abastece(1, "2025-03-31", 1025, 40, 240, "Fazenda Santa Rita");
+            abastece(6, "2025-03-05", 20000, 40, 240, "Fazenda Boa Vista");
+            abastece(6, "2025-03-25", 20480, 60, 360, "Fazenda Boa Vista");
+            abastece(6, "2025-04-01", 20600, 30, 180, "Fazenda Boa Vista");
+        }
+
+        private void abastece(int idItemDeImobilizado, string data, decimal horimetroOdometro, decimal litros, decimal valor, string fazenda)
+        {
+            var dados = ambiente.Servidor.Dados;
+            dados.Tabela("AbastecimentosDeCombustiveis").Add(new JObject
+            {
+                ["Id"] = dados.ProximoId("AbastecimentosDeCombustiveis"),
+                ["DataReferencia"] = data + "T00:00:00",
+                ["IdItemDeImobilizado"] = idItemDeImobilizado,
+                ["Quantidade"] = litros,
+                ["HorimetroOdometro"] = horimetroOdometro,
+                ["ValorTotal"] = valor,
+                ["NomeDaFazenda"] = fazenda,
+                ["Origem"] = "Teste de consumo"
+            });
+        }
+
+        private static FConsumoDeCombustivel abrePeloMenu(FPrincipal principal)
+        {
+            principal.Show();
+            var menu = (ToolStripMenuItem)principal.MainMenuStrip.Items[0];
+            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Consumo de combustível").PerformClick();
+            return principal.MdiChildren.OfType<FConsumoDeCombustivel>().Single();
+        }
+
+        private static DataGridView grid(Form tela)
+        {
+            return Dialogos.Campo<DataGridView>(tela, "grid");
+        }
+
+        private static string[] coluna(Form tela, string nome)
+        {
+            return grid(tela).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[nome].FormattedValue)).ToArray();
+        }
+
+        private static string n(decimal valor)
+        {
+            return valor.ToString("#,##0.00");
+        }
+
+        private static void periodo(Form tela, string inicial, string final)
+        {
+            Dialogos.Campo<DateTextBox>(tela, "tbDataInicial").TextBox.Text = inicial;
+            Dialogos.Campo<DateTextBox>(tela, "tbDataFinal").TextBox.Text = final;
+            Dialogos.Campo<Button>(tela, "btOk").PerformClick();
+        }
+
+        private static void invoca(object alvo, string metodo, object argumento)
+        {
+            alvo.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argumento.GetType() }, null).Invoke(alvo, new[] { argumento });
+        }
+
+        private static string historico(Form tela, int linha)
+        {
+            string aberto = null;
+            grid(tela).CurrentCell = grid(tela).Rows[linha].Cells[0];
+            using (new Dialogos(f => { aberto = f.Text; f.Close(); }))
+            {
+                Dialogos.Campo<ToolStripButton>(tela, "btConsultarHistoricoHorimetroOdometro").PerformClick();
+            }
+            return aberto;
+        }
+
+        [Fact]
+        public void RelatorioDoPeriodoOrdenadoComHistoricoFiltroEColunas()
+        {
+            using (var principal = new FPrincipal())
+            {
+                var tela = abrePeloMenu(principal);
+                Assert.Equal(DateTime.Today.AddDays(-30).ToString("dd/MM/yyyy"), Dialogos.Campo<DateTextBox>(tela, "tbDataInicial").TextBox.Text);
+                Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), Dialogos.Campo<DateTextBox>(tela, "tbDataFinal").TextBox.Text);
+
+                using (var d = new Dialogos(f => Dialogos.Clica(f, "OK"), f => Dialogos.Clica(f, "OK")))
+                {
+                    periodo(tela, "", "31/03/2025");
+                    periodo(tela, "01/04/2025", "01/03/2025");
+                    Assert.Equal(new[] { "Data inicial não informada!", "Data inicial superior à data final!" }, d.Mensagens.Select(m => m.Trim()));
+                }
+
+                periodo(tela, "01/03/2025", "31/03/2025");
+                Assert.Equal(new[] { "VL-001", "TR-001", "" }, coluna(tela, "CodigoDeFrota"));
+                Assert.Equal(new[] { "100", "150", "250" }, coluna(tela, "Consumo"));
+                Assert.Equal(new[] { n(20000), n(1000), "" }, coluna(tela, "HorimetroOdometroInicial"));
+                Assert.Equal(new[] { "Km", "Hora", "" }, coluna(tela, "UnidadeDeTrabalho"));
+                Assert.Equal(n(0), coluna(tela, "Trabalho").Last());
+
+                var frota = new DataGridViewCellMouseEventArgs(grid(tela).Columns["CodigoDeFrota"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                invoca(grid(tela), "OnColumnHeaderMouseClick", frota);
+                Assert.Equal(new[] { "TR-001", "VL-001", "" }, coluna(tela, "CodigoDeFrota"));
+                invoca(grid(tela), "OnColumnHeaderMouseClick", frota);
+                Assert.Equal(new[] { "VL-001", "TR-001", "" }, coluna(tela, "CodigoDeFrota"));
+
+                Assert.Equal("Histórico de horímetro/odômetro - VL-001 Caminhonete Toyota Hilux", historico(tela, 0));
+                Assert.Null(historico(tela, 2));
+
+                var filtrar = Dialogos.Campo<ToolStripDropDownButton>(tela, "btFiltrar");
+                var fazenda = filtrar.DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == "NomeDaFazenda");
+                using (new Dialogos(f =>
+                {
+                    var lista = Dialogos.Todos<CheckedListBox>(f).Single();
+                    lista.SetItemChecked(lista.Items.IndexOf("Fazenda Boa Vista"), false);
+                    Dialogos.Clica(f, "OK");
+                }))
+                {
+                    invoca(filtrar, "OnDropDownItemClicked", new ToolStripItemClickedEventArgs(fazenda));
+                }
+                Assert.Equal(new[] { "TR-001", "" }, coluna(tela, "CodigoDeFrota"));
+                Assert.Equal(new[] { "150", "150" }, coluna(tela, "Consumo"));
+                Assert.Equal(n(25), coluna(tela, "Trabalho").Last());
+                filtrar.ShowDropDown();
+                filtrar.HideDropDown();
+                Assert.Equal(new[] { "NomeDaFazenda" }, filtrar.DropDownItems.Cast<ToolStripItem>().Where(i => i.Image != null).Select(i => (string)i.Tag));
+
+                using (new Dialogos(f =>
+                {
+                    var lista = Dialogos.Campo<CheckedListBox>(f, "lista");
+                    lista.SetItemChecked(lista.Items.IndexOf("Fazenda"), false);
+                    Dialogos.Clica(f, "OK");
+                }))
+                {
+                    Dialogos.Campo<ToolStripButton>(tela, "btSelecionarColunas").PerformClick();
+                }
+                Assert.False(grid(tela).Columns["NomeDaFazenda"].Visible);
+            }
+        }
+
+        [Fact]
+        public void ServidorSomaOPeriodoPorItemComTrabalhoEMedias()
+        {
+            var consumos = Frota.ListaConsumosDeCombustivel(Login.SessionId, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
+
+            var trator = consumos.Single(c => c.CodigoDeFrota == "TR-001");
+            Assert.Equal(new object[] { 1, "Trator John Deere 6110J", "Fazenda Santa Rita", 150m, 900m, 1000m, 1025m, 25m, "Hora", 6m, 0m },
+                new object[] { trator.IdItemDeImobilizado, trator.NomeDoItemDeImobilizado, trator.NomeDaFazenda, trator.Consumo, trator.ValorTotalConsumo, trator.HorimetroOdometroInicial, trator.HorimetroOdometroFinal, trator.Trabalho, trator.UnidadeDeTrabalho, trator.ConsumoMedio, trator.RendimentoMedio });
+            var caminhonete = consumos.Single(c => c.CodigoDeFrota == "VL-001");
+            Assert.Equal(new object[] { 100m, 600m, 480m, "Km", 0m, 4.8m }, new object[] { caminhonete.Consumo, caminhonete.ValorTotalConsumo, caminhonete.Trabalho, caminhonete.UnidadeDeTrabalho, caminhonete.ConsumoMedio, caminhonete.RendimentoMedio });
+            Assert.Equal(2, consumos.Count);
+
+            Assert.Empty(Frota.ListaConsumosDeCombustivel(Login.SessionId, new DateTime(2025, 1, 1), new DateTime(2025, 1, 31)));
+        }
+
+        [Fact]
+        public void TotaisSomamConsumoEValorEZeramOTrabalhoDeUnidadesMisturadas()
+        {
+            var hora = new ConsumoDeCombustivelDTO { UnidadeDeTrabalho = "Hora", Consumo = 150, ValorTotalConsumo = 900, Trabalho = 25 };
+            var outraHora = new ConsumoDeCombustivelDTO { UnidadeDeTrabalho = "Hora", Consumo = 30, ValorTotalConsumo = 180, Trabalho = 5 };
+            var km = new ConsumoDeCombustivelDTO { UnidadeDeTrabalho = "Km", Consumo = 100, ValorTotalConsumo = 600, Trabalho = 480 };
+
+            var misturados = new FConsumoDeCombustivel.Sumario(new[] { hora, km });
+            Assert.Equal(new object[] { 250m, 1500m, 0m, 6m, 4.8m, true }, new object[] { misturados.Consumo, misturados.ValorTotalConsumo, misturados.Trabalho, misturados.ConsumoMedio, misturados.RendimentoMedio, misturados.IsSummary });
+
+            var soHoras = new FConsumoDeCombustivel.Sumario(new ConsumoDeCombustivelDTO[] { hora, outraHora, misturados });
+            Assert.Equal(new object[] { 180m, 30m, 6m, 0m }, new object[] { soHoras.Consumo, soHoras.Trabalho, soHoras.ConsumoMedio, soHoras.RendimentoMedio });
+        }
+    }
+}

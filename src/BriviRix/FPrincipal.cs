@@ -27,6 +27,7 @@ namespace BriviRix
             adiciona("Abastecimentos de combustíveis", () => new AbastecimentosDeCombustiveisView());
             adiciona("Integração CTA Smart", () => new IntegracaoCTASmartMdiChildView());
             adiciona("Integração Nuntec", () => new IntegracaoNuntecMdiChildView());
+            adiciona("Consumo de combustível", () => new FConsumoDeCombustivel());
 
             menu.Items.Add(mnFrota);
             MainMenuStrip = menu;

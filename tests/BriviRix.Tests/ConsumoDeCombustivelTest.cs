@@ -115,10 +115,10 @@ namespace BriviRix.Tests
                 }
 
                 periodo(tela, "01/03/2025", "31/03/2025");
-                Assert.Equal(new[] { "VL-001", "TR-001", "" }, coluna(tela, "CodigoDeFrota"));
-                Assert.Equal(new[] { "100", "150", "250" }, coluna(tela, "Consumo"));
-                Assert.Equal(new[] { n(20000), n(1000), "" }, coluna(tela, "HorimetroOdometroInicial"));
-                Assert.Equal(new[] { "Km", "Hora", "" }, coluna(tela, "UnidadeDeTrabalho"));
+                Assert.Equal(new[] { "TR-001", "VL-001", "" }, coluna(tela, "CodigoDeFrota"));
+                Assert.Equal(new[] { "150", "100", "250" }, coluna(tela, "Consumo"));
+                Assert.Equal(new[] { n(1000), n(20000), "" }, coluna(tela, "HorimetroOdometroInicial"));
+                Assert.Equal(new[] { "Hora", "Km", "" }, coluna(tela, "UnidadeDeTrabalho"));
                 Assert.Equal(n(0), coluna(tela, "Trabalho").Last());
 
                 var frota = new DataGridViewCellMouseEventArgs(grid(tela).Columns["CodigoDeFrota"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));

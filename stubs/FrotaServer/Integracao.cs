@@ -236,7 +236,7 @@ namespace FrotaServer
             dados.Tabela(Dados.TabelaDeHistorico).Add(new JObject
             {
                 ["Id"] = dados.ProximoId(Dados.TabelaDeHistorico),
-                ["Tabela"] = "ABASTECIMENTOS DE COMBUSTÍVEIS",
+                ["Tabela"] = "ABASTECIMENTOS",
                 ["IdRegistro"] = abastecimento["Id"],
                 ["Data"] = DateTime.Now,
                 ["Usuario"] = "Integração " + nome,

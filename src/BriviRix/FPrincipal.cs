@@ -25,9 +25,9 @@ namespace BriviRix
             adiciona("Regras de manutenção", () => new RegrasDeManutencaoView());
             adiciona("Agenda de manutenções", () => new AgendaDeManutencoesView());
             adiciona("Abastecimentos de combustíveis", () => new AbastecimentosDeCombustiveisView());
+            adiciona("Consumo de combustível", () => new FConsumoDeCombustivel());
             adiciona("Integração CTA Smart", () => new IntegracaoCTASmartMdiChildView());
             adiciona("Integração Nuntec", () => new IntegracaoNuntecMdiChildView());
-            adiciona("Consumo de combustível", () => new FConsumoDeCombustivel());
 
             menu.Items.Add(mnFrota);
             MainMenuStrip = menu;

@@ -12,7 +12,6 @@ namespace BriviRix.Views
                 DataGridFacilities.Coluna("HorimetroOdometro", historico.UnidadeDeTrabalho == "Km" ? "Odômetro (Km)" : "Horímetro (Horas)", 130, "#,##0.0"),
                 DataGridFacilities.Coluna("Origem", "Origem"))
         {
-            grid.Columns["HorimetroOdometro"].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
         }
     }
 }

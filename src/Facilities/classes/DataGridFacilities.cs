@@ -6,12 +6,18 @@ namespace Facilities.classes
     public static class DataGridFacilities
     {
         /// <summary>
-        /// Coluna de texto ligada à propriedade de mesmo nome; sem largura, ocupa o espaço que sobra.
+        /// Coluna de texto ligada à propriedade de mesmo nome; sem largura, ocupa o espaço que sobra;
+        /// com formato numérico ("#..."), alinhada à direita.
         /// </summary>
         public static DataGridViewColumn Coluna(string nome, string titulo, int largura = 0, string formato = null)
         {
             var coluna = new DataGridViewTextBoxColumn { Name = nome, DataPropertyName = nome, HeaderText = titulo };
             coluna.DefaultCellStyle.Format = formato;
+
+            if (formato != null && formato.StartsWith("#"))
+            {
+                coluna.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            }
 
             if (largura > 0)
             {

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using DataTransfer.DTO;
+using Facilities.classes;
 using GRBase.selecao.Views;
 
 namespace GRBase.generico
@@ -24,7 +25,12 @@ namespace GRBase.generico
 
         public void ApresentaLancamentoContabil(LancamentoContabilDTO lancamento)
         {
-            using (var view = new FLancamentoContabil(lancamento))
+            using (var view = new FConsultaEmGrade($"Lançamento contábil - {lancamento.Data:dd/MM/yyyy} - {lancamento.Historico}", lancamento.Partidas,
+                DataGridFacilities.Coluna("Classificacao", "Classificação", 90),
+                DataGridFacilities.Coluna("NomeDaConta", "Conta"),
+                DataGridFacilities.Coluna("NomeDoCentroDeCusto", "Centro de custos", 130),
+                DataGridFacilities.Coluna("Debito", "Débito", 90, "#,##0.00"),
+                DataGridFacilities.Coluna("Credito", "Crédito", 90, "#,##0.00")))
             {
                 view.ShowDialog();
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Globalization;
 using System.Linq;
 
 namespace Infra.Type
@@ -35,7 +34,7 @@ namespace Infra.Type
                 todos.Add(item);
                 recarrega();
             }
-            else if (atendeABusca(item))
+            else if (Busca.Atende(item, textoParaBusca))
             {
                 Add(item);
             }
@@ -141,7 +140,7 @@ namespace Infra.Type
 
             var fixas = Math.Min(linhasFixasNoFim, todos.Count);
 
-            foreach (var item in todos.Take(todos.Count - fixas).Where(atendeABusca).Concat(todos.Skip(todos.Count - fixas)))
+            foreach (var item in todos.Take(todos.Count - fixas).Where(i => Busca.Atende(i, textoParaBusca)).Concat(todos.Skip(todos.Count - fixas)))
             {
                 Items.Add(item);
             }
@@ -152,20 +151,6 @@ namespace Infra.Type
             {
                 ResetBindings();
             }
-        }
-
-        private bool atendeABusca(T item)
-        {
-            if (string.IsNullOrWhiteSpace(textoParaBusca))
-            {
-                return true;
-            }
-
-            return TypeDescriptor.GetProperties(typeof(T))
-                .Cast<PropertyDescriptor>()
-                .Where(p => p.PropertyType.IsValueType || p.PropertyType == typeof(string))
-                .Select(p => Convert.ToString(p.GetValue(item), CultureInfo.CurrentCulture))
-                .Any(v => v != null && v.IndexOf(textoParaBusca.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
     }
 }

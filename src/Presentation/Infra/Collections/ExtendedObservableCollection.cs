@@ -1,9 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Globalization;
 using System.Linq;
+
+using Infra.Type;
 
 namespace Presentation.Infra.Collections
 {
@@ -19,7 +18,7 @@ namespace Presentation.Infra.Collections
         {
             todos.Add(item);
 
-            if (atendeABusca(item))
+            if (Busca.Atende(item, textoParaBusca))
             {
                 Add(item);
             }
@@ -36,24 +35,10 @@ namespace Presentation.Infra.Collections
             textoParaBusca = texto;
             Clear();
 
-            foreach (var item in todos.Where(atendeABusca))
+            foreach (var item in todos.Where(i => Busca.Atende(i, textoParaBusca)))
             {
                 Add(item);
             }
-        }
-
-        private bool atendeABusca(T item)
-        {
-            if (string.IsNullOrWhiteSpace(textoParaBusca))
-            {
-                return true;
-            }
-
-            return TypeDescriptor.GetProperties(typeof(T))
-                .Cast<PropertyDescriptor>()
-                .Where(p => p.PropertyType.IsValueType || p.PropertyType == typeof(string))
-                .Select(p => Convert.ToString(p.GetValue(item), CultureInfo.CurrentCulture))
-                .Any(v => v != null && v.IndexOf(textoParaBusca.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
     }
 }

@@ -152,12 +152,26 @@ namespace BriviRix.Tests
 
                 var id = (int)incluida["Id"];
                 seleciona(tela, id);
-                using (new Dialogos(f => { digita(f, "tbCiclo", "120"); Dialogos.Clica(f, "Salvar"); }))
+                var digitados = new List<string>();
+                using (new Dialogos(f =>
+                {
+                    digita(f, "tbCiclo", "120");
+                    Dialogos.Campo<ComboBox>(f, "cbTipoDeCiclo").SelectedItem = "Dias";
+                    var data = Dialogos.Campo<DateTextBox>(f, "tbDataPrimeiraOcorrencia").TextBox;
+                    data.Clear();
+                    foreach (var tecla in "15/03/2027")
+                    {
+                        data.AppendText(tecla.ToString());
+                        digitados.Add(data.Text);
+                    }
+                    Dialogos.Clica(f, "Salvar");
+                }))
                 {
                     clica(tela, "btAlterar");
                 }
-                Assert.Equal(120, (int)regra(id)["Ciclo"]);
-                Assert.Contains("120 Horas", coluna(tela, "Ciclo"));
+                Assert.Equal(Enumerable.Range(1, 10).Select(n => "15/03/2027".Substring(0, n)), digitados);
+                Assert.Equal(new object[] { 120, "Dias", new DateTime(2027, 3, 15) }, new object[] { (int)regra(id)["Ciclo"], (string)regra(id)["TipoDeCiclo"], (DateTime?)regra(id)["DataPrimeiraOcorrencia"] });
+                Assert.Contains("120 Dias", coluna(tela, "Ciclo"));
 
                 seleciona(tela, id);
                 var somenteConsulta = false;

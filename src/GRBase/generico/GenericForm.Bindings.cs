@@ -9,6 +9,9 @@ namespace GRBase.generico
     {
         private readonly HashSet<INotifyPropertyChanged> fontesNotificadas = new HashSet<INotifyPropertyChanged>();
 
+        /// <summary>O binding cujo controle está gravando o que o usuário digitou: não se relê nele o valor que ele mesmo grava.</summary>
+        private Binding bindingGravando;
+
         /// <summary>
         /// Depois do Load (onde as telas criam seus DataBindings), passa a reler nos controles cada propriedade que o
         /// view model notifica: o Mono não escuta o PropertyChanged das fontes dos DataBindings.
@@ -23,6 +26,18 @@ namespace GRBase.generico
                 {
                     fonte.PropertyChanged += fonte_PropertyChanged;
                 }
+
+                if (binding.FormattingEnabled)
+                {
+                    binding.Parse += (sender, args) => bindingGravando = (Binding)sender;
+                    binding.BindingComplete += (sender, args) =>
+                    {
+                        if (args.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate)
+                        {
+                            bindingGravando = null;
+                        }
+                    };
+                }
             }
         }
 
@@ -30,7 +45,7 @@ namespace GRBase.generico
         {
             foreach (var binding in bindings(this))
             {
-                if (binding.DataSource == sender && (string.IsNullOrEmpty(e.PropertyName) || binding.BindingMemberInfo.BindingField == e.PropertyName))
+                if (binding != bindingGravando && binding.DataSource == sender && (string.IsNullOrEmpty(e.PropertyName) || binding.BindingMemberInfo.BindingField == e.PropertyName))
                 {
                     binding.ReadValue();
                 }

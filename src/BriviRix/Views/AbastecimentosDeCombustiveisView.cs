@@ -1,11 +1,12 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using BriviRix.HelperComponents;
 using BriviRix.Interfaces;
 using BriviRix.ViewModels;
 using DataTransfer.DTO;
+using Facilities.classes;
 using GRBase.components;
 using GRBase.generico;
 
@@ -42,22 +43,6 @@ namespace BriviRix.Views
         private Label lbLocalizar;
         private TextBox tbLocalizar;
         private DataGridView grid;
-        private DataGridViewTextBoxColumn Id;
-        private DataGridViewTextBoxColumn DataReferencia;
-        private DataGridViewTextBoxColumn CodigoDeFrota;
-        private DataGridViewTextBoxColumn Placa;
-        private DataGridViewTextBoxColumn DescricaoDoItemDeImobilizado;
-        private DataGridViewTextBoxColumn HorimetroOdometro;
-        private DataGridViewTextBoxColumn NomeDoItemDeEstoque;
-        private DataGridViewTextBoxColumn Quantidade;
-        private DataGridViewTextBoxColumn CustoMedio;
-        private DataGridViewTextBoxColumn ValorTotal;
-        private DataGridViewTextBoxColumn NomeDoLocalDeArmazenagem;
-        private DataGridViewTextBoxColumn NomeDaOperacao;
-        private DataGridViewTextBoxColumn NomeDoOperador;
-        private DataGridViewTextBoxColumn NomeDaFazenda;
-        private DataGridViewTextBoxColumn NomeDoCentroDeCusto;
-        private DataGridViewTextBoxColumn AnoFormatado;
         #endregion Componentes
 
         #region Construtor
@@ -161,7 +146,7 @@ namespace BriviRix.Views
         {
             if (e.RowIndex == grid.Rows.Count - 1)
             {
-                e.CellStyle.Font = new Font(grid.Font, FontStyle.Bold);
+                e.CellStyle.Font = Fontes.Bold;
             }
         }
 
@@ -244,21 +229,6 @@ namespace BriviRix.Views
         }
 
         #region InitializeComponent
-        private static DataGridViewTextBoxColumn coluna(DataGridViewTextBoxColumn coluna, string nome, string titulo, int largura, string formato = null)
-        {
-            coluna.DataPropertyName = nome;
-            coluna.HeaderText = titulo;
-            coluna.Name = nome;
-            coluna.ReadOnly = true;
-            coluna.Width = largura;
-            if (formato != null)
-            {
-                coluna.DefaultCellStyle.Format = formato;
-                coluna.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            }
-            return coluna;
-        }
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -283,22 +253,6 @@ namespace BriviRix.Views
             this.lbLocalizar = new System.Windows.Forms.Label();
             this.tbLocalizar = new System.Windows.Forms.TextBox();
             this.grid = new System.Windows.Forms.DataGridView();
-            this.Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.DataReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.CodigoDeFrota = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Placa = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.DescricaoDoItemDeImobilizado = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.HorimetroOdometro = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.NomeDoItemDeEstoque = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Quantidade = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.CustoMedio = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ValorTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.NomeDoLocalDeArmazenagem = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.NomeDaOperacao = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.NomeDoOperador = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.NomeDaFazenda = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.NomeDoCentroDeCusto = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.AnoFormatado = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.toolBar.SuspendLayout();
             this.panelFiltro.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
@@ -465,23 +419,22 @@ namespace BriviRix.Views
             this.grid.AutoGenerateColumns = false;
             this.grid.BackgroundColor = System.Drawing.Color.White;
             this.grid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            coluna(this.Id, "Id", "Código", 60),
-            coluna(this.DataReferencia, "DataReferencia", "Data", 75),
-            coluna(this.CodigoDeFrota, "CodigoDeFrota", "Frota", 60),
-            coluna(this.Placa, "Placa", "Placa", 70),
-            coluna(this.DescricaoDoItemDeImobilizado, "DescricaoDoItemDeImobilizado", "Veículo/máquina", 180),
-            coluna(this.HorimetroOdometro, "HorimetroOdometro", "Horímetro/odômetro", 90, "#,##0.0"),
-            coluna(this.NomeDoItemDeEstoque, "NomeDoItemDeEstoque", "Combustível", 120),
-            coluna(this.Quantidade, "Quantidade", "Quantidade", 80, "#,##0.00"),
-            coluna(this.CustoMedio, "CustoMedio", "Custo médio", 75, "#,##0.00##"),
-            coluna(this.ValorTotal, "ValorTotal", "Valor total", 85, "#,##0.00"),
-            coluna(this.NomeDoLocalDeArmazenagem, "NomeDoLocalDeArmazenagem", "Local de armazenagem", 130),
-            coluna(this.NomeDaOperacao, "NomeDaOperacao", "Operação", 120),
-            coluna(this.NomeDoOperador, "NomeDoOperador", "Operador", 120),
-            coluna(this.NomeDaFazenda, "NomeDaFazenda", "Fazenda", 120),
-            coluna(this.NomeDoCentroDeCusto, "NomeDoCentroDeCusto", "Centro de custos", 120),
-            coluna(this.AnoFormatado, "AnoFormatado", "Ano", 70)});
-            this.DataReferencia.DefaultCellStyle.Format = "dd/MM/yyyy";
+            DataGridFacilities.Coluna("Id", "Código", 60),
+            DataGridFacilities.Coluna("DataReferencia", "Data", 75, "dd/MM/yyyy"),
+            DataGridFacilities.Coluna("CodigoDeFrota", "Frota", 60),
+            DataGridFacilities.Coluna("Placa", "Placa", 70),
+            DataGridFacilities.Coluna("DescricaoDoItemDeImobilizado", "Veículo/máquina", 180),
+            DataGridFacilities.Coluna("HorimetroOdometro", "Horímetro/odômetro", 90, "#,##0.0"),
+            DataGridFacilities.Coluna("NomeDoItemDeEstoque", "Combustível", 120),
+            DataGridFacilities.Coluna("Quantidade", "Quantidade", 80, "#,##0.00"),
+            DataGridFacilities.Coluna("CustoMedio", "Custo médio", 75, "#,##0.00##"),
+            DataGridFacilities.Coluna("ValorTotal", "Valor total", 85, "#,##0.00"),
+            DataGridFacilities.Coluna("NomeDoLocalDeArmazenagem", "Local de armazenagem", 130),
+            DataGridFacilities.Coluna("NomeDaOperacao", "Operação", 120),
+            DataGridFacilities.Coluna("NomeDoOperador", "Operador", 120),
+            DataGridFacilities.Coluna("NomeDaFazenda", "Fazenda", 120),
+            DataGridFacilities.Coluna("NomeDoCentroDeCusto", "Centro de custos", 120),
+            DataGridFacilities.Coluna("AnoFormatado", "Ano", 70)});
             this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grid.MultiSelect = false;
             this.grid.Name = "grid";

@@ -1,6 +1,7 @@
 // Stand-in for the ERP's server (can't be had): in-memory store loaded from the seed file (dados.json), with sessions and transaction log.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
@@ -55,14 +56,21 @@ namespace FrotaServer
             return linhas;
         }
 
+        /// <summary>Cópias das linhas em ordem da chave (texto: pt-BR sem distinguir maiúsculas, se não vier outro comparador).</summary>
+        public static JArray CopiaOrdenada<TChave>(IEnumerable<JObject> linhas, Func<JObject, TChave> chave, IComparer<TChave> comparador = null)
+        {
+            comparador = comparador ?? (typeof(TChave) == typeof(string) ? (IComparer<TChave>)StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true) : Comparer<TChave>.Default);
+            return new JArray(linhas.OrderBy(chave, comparador).Select(l => l.DeepClone()));
+        }
+
         public int ProximoId(string tabela)
         {
-            return Tabela(tabela).Select(Id).DefaultIfEmpty(0).Max() + 1;
+            return Tabela(tabela).Select(idDe).DefaultIfEmpty(0).Max() + 1;
         }
 
         public JObject Consulta(string tabela, int id)
         {
-            return (JObject)Localiza(tabela, id).DeepClone();
+            return (JObject)localiza(tabela, id).DeepClone();
         }
 
         public JObject Salva(string tabela, JObject registro, string sessionId, string nomeDaTransacao)
@@ -70,7 +78,7 @@ namespace FrotaServer
             var usuario = Usuario(sessionId);
             var linhas = Tabela(tabela);
             var copia = (JObject)registro.DeepClone();
-            var id = Id(copia);
+            var id = idDe(copia);
             string descricao;
             if (id == 0)
             {
@@ -81,20 +89,20 @@ namespace FrotaServer
             }
             else
             {
-                var indice = linhas.IndexOf(Localiza(tabela, id));
+                var indice = linhas.IndexOf(localiza(tabela, id));
                 linhas[indice] = copia;
                 descricao = "Alteração";
             }
             copia["TimeStamp"] = DateTime.Now;
-            Registra(nomeDaTransacao, id, usuario, descricao);
+            Registra(nomeDaTransacao, id, (string)usuario["Nome"], descricao);
             return (JObject)copia.DeepClone();
         }
 
         public void Exclui(string tabela, int id, string sessionId, string nomeDaTransacao)
         {
             var usuario = Usuario(sessionId);
-            Tabela(tabela).Remove(Localiza(tabela, id));
-            Registra(nomeDaTransacao, id, usuario, "Exclusão");
+            Tabela(tabela).Remove(localiza(tabela, id));
+            Registra(nomeDaTransacao, id, (string)usuario["Nome"], "Exclusão");
         }
 
         public string Entra(string usuario)
@@ -105,7 +113,7 @@ namespace FrotaServer
                 throw new Exception("Usuário não encontrado.");
             }
             var sessionId = Guid.NewGuid().ToString();
-            sessoes[sessionId] = Id(linha);
+            sessoes[sessionId] = idDe(linha);
             return sessionId;
         }
 
@@ -115,12 +123,12 @@ namespace FrotaServer
             {
                 throw new Exception("Sessão inválida.");
             }
-            return Tabela("Usuarios").First(u => Id(u) == idUsuario);
+            return Tabela("Usuarios").First(u => idDe(u) == idUsuario);
         }
 
-        private JObject Localiza(string tabela, int id)
+        private JObject localiza(string tabela, int id)
         {
-            var linha = Tabela(tabela).FirstOrDefault(r => Id(r) == id);
+            var linha = Tabela(tabela).FirstOrDefault(r => idDe(r) == id);
             if (linha == null)
             {
                 throw new Exception($"Registro {id} não encontrado em {tabela}.");
@@ -128,7 +136,7 @@ namespace FrotaServer
             return linha;
         }
 
-        private void Registra(string nomeDaTransacao, int idRegistro, JObject usuario, string descricao)
+        public void Registra(string nomeDaTransacao, int idRegistro, string usuario, string descricao)
         {
             var historico = new JObject
             {
@@ -136,13 +144,13 @@ namespace FrotaServer
                 ["Tabela"] = nomeDaTransacao,
                 ["IdRegistro"] = idRegistro,
                 ["Data"] = DateTime.Now,
-                ["Usuario"] = (string)usuario["Nome"],
+                ["Usuario"] = usuario,
                 ["Descricao"] = descricao
             };
             Tabela(TabelaDeHistorico).Add(historico);
         }
 
-        private static int Id(JObject registro)
+        private static int idDe(JObject registro)
         {
             var id = registro["Id"];
             return id == null || id.Type == JTokenType.Null ? 0 : (int)id;

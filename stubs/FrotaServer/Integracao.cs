@@ -104,16 +104,13 @@ namespace FrotaServer
 
         public JArray Eventos(DateTime data)
         {
-            return new JArray(dados.Tabela(tabelaDeEventos)
-                .Where(e => ((DateTime)e["DataEHora"]).Date == data)
-                .OrderBy(e => (DateTime)e["DataEHora"])
-                .Select(e =>
-                {
-                    var resumo = (JObject)e.DeepClone();
-                    resumo.Remove("Dados");
-                    resumo.Remove("Excecoes");
-                    return resumo;
-                }));
+            var eventos = Dados.CopiaOrdenada(dados.Tabela(tabelaDeEventos).Where(e => ((DateTime)e["DataEHora"]).Date == data), e => (DateTime)e["DataEHora"]);
+            foreach (var resumo in eventos.Children<JObject>())
+            {
+                resumo.Remove("Dados");
+                resumo.Remove("Excecoes");
+            }
+            return eventos;
         }
 
         public JObject Sincroniza()
@@ -233,15 +230,7 @@ namespace FrotaServer
             };
             dados.Tabela(TabelaDeAbastecimentos).Add(abastecimento);
             item["HorimetroOdometroAtual"] = leitura.HorimetroOdometro;
-            dados.Tabela(Dados.TabelaDeHistorico).Add(new JObject
-            {
-                ["Id"] = dados.ProximoId(Dados.TabelaDeHistorico),
-                ["Tabela"] = "ABASTECIMENTOS",
-                ["IdRegistro"] = abastecimento["Id"],
-                ["Data"] = DateTime.Now,
-                ["Usuario"] = "Integração " + nome,
-                ["Descricao"] = "Inclusão"
-            });
+            dados.Registra("ABASTECIMENTOS", (int)abastecimento["Id"], "Integração " + nome, "Inclusão");
             return null;
         }
 

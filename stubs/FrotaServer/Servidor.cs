@@ -24,7 +24,7 @@ namespace FrotaServer
         {
             this.endereco = endereco;
             Dados = new Dados(arquivoDeDados ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados.json"));
-            RegistraRotas();
+            registraRotas();
         }
 
         public Dados Dados { get; }
@@ -58,7 +58,7 @@ namespace FrotaServer
             ouvinte = new HttpListener();
             ouvinte.Prefixes.Add(endereco);
             ouvinte.Start();
-            laco = new Thread(Escuta) { IsBackground = true, Name = "FrotaServer" };
+            laco = new Thread(escuta) { IsBackground = true, Name = "FrotaServer" };
             laco.Start();
         }
 
@@ -81,7 +81,7 @@ namespace FrotaServer
             laco?.Join(2000);
         }
 
-        private void Escuta()
+        private void escuta()
         {
             var atual = ouvinte;
             while (atual != null && atual.IsListening)
@@ -99,11 +99,11 @@ namespace FrotaServer
                     }
                     continue;
                 }
-                ThreadPool.QueueUserWorkItem(_ => Atende(contexto));
+                ThreadPool.QueueUserWorkItem(_ => atende(contexto));
             }
         }
 
-        private void Atende(HttpListenerContext contexto)
+        private void atende(HttpListenerContext contexto)
         {
             int status;
             string tipo;
@@ -126,12 +126,12 @@ namespace FrotaServer
                 {
                     if (metodoHttp == "POST" && caminho.Length == 3 && string.Equals(caminho[0], "Services", StringComparison.OrdinalIgnoreCase))
                     {
-                        encontrado = ExecutaServico(caminho[1], caminho[2], texto, out resultado);
+                        encontrado = executaServico(caminho[1], caminho[2], texto, out resultado);
                     }
                     else
                     {
                         Dados.SessionIdDaRequisicao = contexto.Request.Headers["SessionId"];
-                        encontrado = ExecutaRota(metodoHttp, caminho, texto, out resultado);
+                        encontrado = executaRota(metodoHttp, caminho, texto, out resultado);
                     }
                 }
                 if (encontrado)
@@ -157,10 +157,10 @@ namespace FrotaServer
                 tipo = "text/plain; charset=utf-8";
                 corpo = erro.Message;
             }
-            Responde(contexto, status, tipo, corpo);
+            responde(contexto, status, tipo, corpo);
         }
 
-        private bool ExecutaServico(string classe, string metodo, string texto, out object resultado)
+        private bool executaServico(string classe, string metodo, string texto, out object resultado)
         {
             resultado = null;
             var tipo = typeof(Servidor).Assembly.GetType("FrotaServer.Servicos." + classe, false, true);
@@ -180,7 +180,7 @@ namespace FrotaServer
             var valores = new object[parametros.Length];
             for (var i = 0; i < parametros.Length; i++)
             {
-                valores[i] = Converte(i < argumentos.Count ? argumentos[i] : null, parametros[i]);
+                valores[i] = converte(i < argumentos.Count ? argumentos[i] : null, parametros[i]);
             }
             var isEntrada = tipo.Name == "Seguranca" && alvo.Name == "Entra";
             if (!isEntrada)
@@ -192,7 +192,7 @@ namespace FrotaServer
             return true;
         }
 
-        private bool ExecutaRota(string metodoHttp, string[] caminho, string texto, out object resultado)
+        private bool executaRota(string metodoHttp, string[] caminho, string texto, out object resultado)
         {
             resultado = null;
             Func<string[], JToken, object> rota = null;
@@ -223,7 +223,7 @@ namespace FrotaServer
             return true;
         }
 
-        private static object Converte(JToken valor, ParameterInfo parametro)
+        private static object converte(JToken valor, ParameterInfo parametro)
         {
             var tipo = parametro.ParameterType;
             if (valor == null)
@@ -245,7 +245,7 @@ namespace FrotaServer
             return valor.ToObject(tipo);
         }
 
-        private void RegistraRotas()
+        private void registraRotas()
         {
             var classes = typeof(Servidor).Assembly.GetTypes()
                 .Where(t => t.IsClass && !t.IsNested && t.Namespace == "FrotaServer.Rotas");
@@ -256,7 +256,7 @@ namespace FrotaServer
             }
         }
 
-        private static void Responde(HttpListenerContext contexto, int status, string tipo, string corpo)
+        private static void responde(HttpListenerContext contexto, int status, string tipo, string corpo)
         {
             try
             {

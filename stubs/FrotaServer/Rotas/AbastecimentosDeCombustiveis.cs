@@ -16,9 +16,9 @@ namespace FrotaServer.Rotas
 
         public static void Registra(Dados dados, Dictionary<string, Func<string[], JToken, object>> rotas)
         {
-            rotas["GET " + Caminho] = (argumentos, corpo) => Lista(dados, data(argumentos[0]), data(argumentos[1]));
-            rotas["GET " + Caminho + "/Abastecimento"] = (argumentos, corpo) => Abastecimento(dados, int.Parse(argumentos[0], CultureInfo.InvariantCulture));
-            rotas["POST " + Caminho + "/Salva"] = (argumentos, corpo) => Salva(dados, (JObject)corpo);
+            rotas["GET " + Caminho] = (argumentos, corpo) => lista(dados, data(argumentos[0]), data(argumentos[1]));
+            rotas["GET " + Caminho + "/Abastecimento"] = (argumentos, corpo) => abastecimento(dados, int.Parse(argumentos[0], CultureInfo.InvariantCulture));
+            rotas["POST " + Caminho + "/Salva"] = (argumentos, corpo) => salva(dados, (JObject)corpo);
             rotas["POST " + Caminho + "/Exclui"] = (argumentos, corpo) =>
             {
                 dados.Exclui(Tabela, (int)corpo, dados.SessionIdDaRequisicao, Transacao);
@@ -34,7 +34,7 @@ namespace FrotaServer.Rotas
         /// <summary>
         /// Os abastecimentos com data no período, com os bens e anos agrícolas a que se referem.
         /// </summary>
-        private static JObject Lista(Dados dados, DateTime dataInicial, DateTime dataFinal)
+        private static JObject lista(Dados dados, DateTime dataInicial, DateTime dataFinal)
         {
             var abastecimentos = dados.Tabela(Tabela)
                 .Where(a => (DateTime)a["DataReferencia"] >= dataInicial.Date && (DateTime)a["DataReferencia"] < dataFinal.Date.AddDays(1))
@@ -78,7 +78,7 @@ namespace FrotaServer.Rotas
         /// <summary>
         /// O abastecimento como o diálogo o edita, com os dados do bem; null se não existe.
         /// </summary>
-        private static JObject Abastecimento(Dados dados, int id)
+        private static JObject abastecimento(Dados dados, int id)
         {
             var abastecimento = dados.Tabela(Tabela).FirstOrDefault(a => (int)a["Id"] == id);
             if (abastecimento == null)
@@ -130,7 +130,7 @@ namespace FrotaServer.Rotas
         /// Grava o abastecimento com os nomes dos cadastros a que se refere, o custo médio do combustível e o valor
         /// (quantidade × custo médio); devolve o que o diálogo recebe de volta: id, timestamp, custo médio e valor.
         /// </summary>
-        private static JObject Salva(Dados dados, JObject abastecimento)
+        private static JObject salva(Dados dados, JObject abastecimento)
         {
             var id = (int)abastecimento["Id"];
             var anterior = id == 0 ? null : dados.Consulta(Tabela, id);

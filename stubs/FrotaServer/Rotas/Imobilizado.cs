@@ -11,13 +11,13 @@ namespace FrotaServer.Rotas
     {
         public static void Registra(Dados dados, Dictionary<string, Func<string[], JToken, object>> rotas)
         {
-            rotas["GET ImobilizadoAPI/HistoricoDeHorimetroOdometro"] = (argumentos, corpo) => HistoricoDeHorimetroOdometro(dados, int.Parse(argumentos[0], CultureInfo.InvariantCulture));
+            rotas["GET ImobilizadoAPI/HistoricoDeHorimetroOdometro"] = (argumentos, corpo) => historicoDeHorimetroOdometro(dados, int.Parse(argumentos[0], CultureInfo.InvariantCulture));
         }
 
         /// <summary>
         /// As leituras registradas do item e as dos abastecimentos dele, em ordem de data.
         /// </summary>
-        private static JObject HistoricoDeHorimetroOdometro(Dados dados, int idItemDeImobilizado)
+        private static JObject historicoDeHorimetroOdometro(Dados dados, int idItemDeImobilizado)
         {
             var item = dados.Consulta("ItensDeImobilizado", idItemDeImobilizado);
 

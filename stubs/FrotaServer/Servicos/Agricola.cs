@@ -1,7 +1,5 @@
 // Stand-in for the ERP's server (can't be had): farming service (crop years, farming operations, farms).
 using System;
-using System.Globalization;
-using System.Linq;
 using Newtonsoft.Json.Linq;
 
 namespace FrotaServer.Servicos
@@ -17,23 +15,17 @@ namespace FrotaServer.Servicos
 
         public JArray ListaAnosAgricolas(string sessionId)
         {
-            return new JArray(dados.Tabela("AnosAgricolas")
-                .OrderBy(a => (DateTime)a["DataInicial"])
-                .Select(a => a.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela("AnosAgricolas"), a => (DateTime)a["DataInicial"]);
         }
 
         public JArray ListaOperacoesAgricolas(string sessionId)
         {
-            return new JArray(dados.Tabela("OperacoesAgricolas")
-                .OrderBy(o => (string)o["Nome"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
-                .Select(o => o.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela("OperacoesAgricolas"), o => (string)o["Nome"]);
         }
 
         public JArray ListaFazendas(string sessionId)
         {
-            return new JArray(dados.Tabela("Fazendas")
-                .OrderBy(f => (string)f["Nome"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
-                .Select(f => f.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela("Fazendas"), f => (string)f["Nome"]);
         }
     }
 }

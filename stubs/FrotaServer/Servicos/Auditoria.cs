@@ -15,10 +15,7 @@ namespace FrotaServer.Servicos
 
         public JArray ListaHistoricoDeTransacoes(string sessionId, string tabela, int id)
         {
-            return new JArray(dados.Tabela(Dados.TabelaDeHistorico)
-                .Where(h => (string)h["Tabela"] == tabela && (int)h["IdRegistro"] == id)
-                .OrderBy(h => (System.DateTime)h["Data"])
-                .Select(h => h.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela(Dados.TabelaDeHistorico).Where(h => (string)h["Tabela"] == tabela && (int)h["IdRegistro"] == id), h => (System.DateTime)h["Data"]);
         }
     }
 }

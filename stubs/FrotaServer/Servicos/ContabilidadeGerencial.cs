@@ -1,7 +1,6 @@
 // Stand-in for the ERP's server (can't be had): management accounting service (chart of accounts, cost centres, the accounting entry of a fueling).
 using System;
 using System.Globalization;
-using System.Linq;
 using Newtonsoft.Json.Linq;
 
 namespace FrotaServer.Servicos
@@ -17,17 +16,12 @@ namespace FrotaServer.Servicos
 
         public JArray ListaContasContabeis(string sessionId)
         {
-            return new JArray(dados.Tabela("ContasContabeis")
-                .OrderBy(c => (string)c["Classificacao"], StringComparer.Ordinal)
-                .Select(c => c.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela("ContasContabeis"), c => (string)c["Classificacao"], StringComparer.Ordinal);
         }
 
         public JArray ListaCentrosDeCustos(string sessionId)
         {
-            var comparador = StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true);
-            return new JArray(dados.Tabela("CentrosDeCustos")
-                .OrderBy(c => (string)c["Nome"], comparador)
-                .Select(c => c.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela("CentrosDeCustos"), c => (string)c["Nome"]);
         }
 
         /// <summary>

@@ -42,15 +42,12 @@ namespace FrotaServer.Servicos
         /// </summary>
         public JArray ListaDocumentosVinculados(string sessionId, string tipo, int id)
         {
-            return new JArray(dados.Tabela(TabelaDeDocumentos)
-                .Where(d => (string)d["TipoDoVinculo"] == tipo && (int)d["IdDoVinculo"] == id)
-                .OrderBy(d => (int)d["Id"])
-                .Select(d =>
-                {
-                    var documento = (JObject)d.DeepClone();
-                    documento.Remove("Conteudo");
-                    return documento;
-                }));
+            var documentos = Dados.CopiaOrdenada(dados.Tabela(TabelaDeDocumentos).Where(d => (string)d["TipoDoVinculo"] == tipo && (int)d["IdDoVinculo"] == id), d => (int)d["Id"]);
+            foreach (var documento in documentos.Children<JObject>())
+            {
+                documento.Remove("Conteudo");
+            }
+            return documentos;
         }
 
         public JObject ConsultaDocumento(string sessionId, int id)

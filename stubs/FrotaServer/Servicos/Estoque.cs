@@ -1,4 +1,5 @@
 // Stand-in for the ERP's server (can't be had): stock service (stock items).
+using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -15,10 +16,7 @@ namespace FrotaServer.Servicos
 
         public JArray ListaItensDeEstoqueAtivos(string sessionId)
         {
-            return new JArray(dados.Tabela("ItensDeEstoque")
-                .Where(i => (bool)i["IsAtivo"])
-                .OrderBy(i => (string)i["Nome"])
-                .Select(i => i.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela("ItensDeEstoque").Where(i => (bool)i["IsAtivo"]), i => (string)i["Nome"], Comparer<string>.Default);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 // Stand-in for the ERP's server (can't be had): fleet service, the maintenance schedule (what is due per asset and type, and what was done).
 using System;
-using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -24,21 +23,11 @@ namespace FrotaServer.Servicos
         /// </summary>
         public JObject ConsultaAgenda(string sessionId, JObject filtro)
         {
-            var imobilizado = new Imobilizado(dados);
-            var manutencoes = dados.Tabela(TabelaDeManutencoesAgendadas)
-                .Select(m => new { Manutencao = m, Bem = imobilizado.ItemDeImobilizado((int)m["IdItemDeImobilizado"]) })
-                .Where(m => atende(filtro, "Categorias", (int?)m.Bem?["IdCategoria"])
-                    && atende(filtro, "TiposDeManutencao", (int?)m.Manutencao["IdTipoDeManutencao"])
-                    && atende(filtro, "UnidadesDeNegocio", (int?)m.Bem?["IdUnidadeDeNegocio"])
-                    && atendePeriodo(filtro, m.Manutencao)
-                    && atendeSituacao(filtro, m.Manutencao))
-                .OrderBy(m => (string)m.Bem?["Descricao"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
-                .ThenBy(m => (int)m.Manutencao["Id"])
-                .ToList();
+            var manutencoes = filtra(TabelaDeManutencoesAgendadas, filtro, m => atendePeriodo(filtro, m) && atendeSituacao(filtro, m));
 
             var itens = new JArray(manutencoes.Select(m =>
             {
-                var item = camposDe(m.Manutencao);
+                var item = camposDe(m.Linha);
                 item.Remove("Observacoes");
                 item["IdCategoriaDeImobilizado"] = m.Bem?["IdCategoria"];
                 item["IdUnidadeDeNegocio"] = m.Bem?["IdUnidadeDeNegocio"];
@@ -52,7 +41,7 @@ namespace FrotaServer.Servicos
                 ["ItensDeImobilizado"] = new JArray(bens),
                 ["Categorias"] = referenciados("CategoriasDeImobilizado", bens.Select(b => (int?)b["IdCategoria"])),
                 ["UnidadesDeNegocio"] = referenciados("UnidadesDeNegocio", bens.Select(b => (int?)b["IdUnidadeDeNegocio"])),
-                ["TiposDeManutencao"] = referenciados(TabelaDeTiposDeManutencoes, manutencoes.Select(m => (int?)m.Manutencao["IdTipoDeManutencao"]))
+                ["TiposDeManutencao"] = referenciados(TabelaDeTiposDeManutencoes, manutencoes.Select(m => (int?)m.Linha["IdTipoDeManutencao"]))
             };
         }
 
@@ -77,7 +66,7 @@ namespace FrotaServer.Servicos
 
         public JObject SalvaManutencaoAgendada(string sessionId, JObject manutencao)
         {
-            return Identificador(dados.Salva(TabelaDeManutencoesAgendadas, camposDe(manutencao), sessionId, TransacaoDaAgendaDeManutencoes));
+            return identificador(dados.Salva(TabelaDeManutencoesAgendadas, camposDe(manutencao), sessionId, TransacaoDaAgendaDeManutencoes));
         }
 
         public void ExcluiManutencoesAgendadas(string sessionId, int[] ids)

@@ -24,19 +24,11 @@ namespace FrotaServer.Servicos
         /// </summary>
         public JObject ConsultaRegrasDeManutencao(string sessionId, JObject filtro)
         {
-            var imobilizado = new Imobilizado(dados);
-            var regras = dados.Tabela(TabelaDeRegrasDeManutencao)
-                .Select(r => new { Regra = r, Bem = imobilizado.ItemDeImobilizado((int)r["IdItemDeImobilizado"]) })
-                .Where(r => atende(filtro, "Categorias", (int?)r.Bem?["IdCategoria"])
-                    && atende(filtro, "TiposDeManutencao", (int?)r.Regra["IdTipoDeManutencao"])
-                    && atende(filtro, "UnidadesDeNegocio", (int?)r.Bem?["IdUnidadeDeNegocio"]))
-                .OrderBy(r => (string)r.Bem?["Descricao"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
-                .ThenBy(r => (int)r.Regra["Id"])
-                .ToList();
+            var regras = filtra(TabelaDeRegrasDeManutencao, filtro, r => true);
 
             var itens = new JArray(regras.Select(r =>
             {
-                var item = campos(r.Regra);
+                var item = campos(r.Linha);
                 item["IdCategoriaDeImobilizado"] = r.Bem?["IdCategoria"];
                 item["IdUnidadeDeNegocio"] = r.Bem?["IdUnidadeDeNegocio"];
                 return item;
@@ -49,7 +41,7 @@ namespace FrotaServer.Servicos
                 ["ItensDeImobilizado"] = new JArray(bens),
                 ["Categorias"] = referenciados("CategoriasDeImobilizado", bens.Select(b => (int?)b["IdCategoria"])),
                 ["UnidadesDeNegocio"] = referenciados("UnidadesDeNegocio", bens.Select(b => (int?)b["IdUnidadeDeNegocio"])),
-                ["TiposDeManutencao"] = referenciados(TabelaDeTiposDeManutencoes, regras.Select(r => (int?)r.Regra["IdTipoDeManutencao"]))
+                ["TiposDeManutencao"] = referenciados(TabelaDeTiposDeManutencoes, regras.Select(r => (int?)r.Linha["IdTipoDeManutencao"]))
             };
         }
 
@@ -115,7 +107,7 @@ namespace FrotaServer.Servicos
                 registro[campo] = null;
             }
 
-            return Identificador(dados.Salva(TabelaDeRegrasDeManutencao, registro, sessionId, TransacaoDeRegrasDeManutencao));
+            return identificador(dados.Salva(TabelaDeRegrasDeManutencao, registro, sessionId, TransacaoDeRegrasDeManutencao));
         }
 
         public void ExcluiRegrasDeManutencao(string sessionId, int[] ids)
@@ -129,6 +121,24 @@ namespace FrotaServer.Servicos
         private static JObject campos(JObject regra)
         {
             return new JObject(camposDaRegra.Select(c => new JProperty(c, regra[c]?.DeepClone())));
+        }
+
+        /// <summary>
+        /// As linhas da tabela, com os seus bens, que atendem ao filtro (categorias e unidades de negócio dos bens, tipos de
+        /// manutenção) e à condição, em ordem da descrição do bem e do id.
+        /// </summary>
+        private List<(JObject Linha, JObject Bem)> filtra(string tabela, JObject filtro, Func<JObject, bool> condicao)
+        {
+            var imobilizado = new Imobilizado(dados);
+            return dados.Tabela(tabela)
+                .Select(l => (Linha: l, Bem: imobilizado.ItemDeImobilizado((int)l["IdItemDeImobilizado"])))
+                .Where(l => atende(filtro, "Categorias", (int?)l.Bem?["IdCategoria"])
+                    && atende(filtro, "TiposDeManutencao", (int?)l.Linha["IdTipoDeManutencao"])
+                    && atende(filtro, "UnidadesDeNegocio", (int?)l.Bem?["IdUnidadeDeNegocio"])
+                    && condicao(l.Linha))
+                .OrderBy(l => (string)l.Bem?["Descricao"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
+                .ThenBy(l => (int)l.Linha["Id"])
+                .ToList();
         }
 
         private static bool atende(JObject filtro, string nome, int? id)

@@ -1,7 +1,5 @@
 // Stand-in for the ERP's server (can't be had): fleet service; this file holds the maintenance types (other areas go in Frota.*.cs).
 using System;
-using System.Globalization;
-using System.Linq;
 using Newtonsoft.Json.Linq;
 
 namespace FrotaServer.Servicos
@@ -20,10 +18,7 @@ namespace FrotaServer.Servicos
 
         public JArray ListaTiposDeManutencoes(string sessionId)
         {
-            var comparador = StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true);
-            return new JArray(dados.Tabela(TabelaDeTiposDeManutencoes)
-                .OrderBy(t => (string)t["Descricao"], comparador)
-                .Select(t => t.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela(TabelaDeTiposDeManutencoes), t => (string)t["Descricao"]);
         }
 
         public JObject ConsultaTipoDeManutencao(string sessionId, int id)
@@ -38,7 +33,7 @@ namespace FrotaServer.Servicos
                 throw new Exception("Descrição não informada!");
             }
             var salvo = dados.Salva(TabelaDeTiposDeManutencoes, tipo, sessionId, TransacaoDeTiposDeManutencoes);
-            return Identificador(salvo);
+            return identificador(salvo);
         }
 
         public void ExcluiTipoDeManutencao(string sessionId, int id)
@@ -46,7 +41,7 @@ namespace FrotaServer.Servicos
             dados.Exclui(TabelaDeTiposDeManutencoes, id, sessionId, TransacaoDeTiposDeManutencoes);
         }
 
-        private static JObject Identificador(JObject registro)
+        private static JObject identificador(JObject registro)
         {
             return new JObject
             {

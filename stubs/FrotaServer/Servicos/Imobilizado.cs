@@ -1,6 +1,4 @@
 // Stand-in for the ERP's server (can't be had): fixed-assets service (asset categories, assets with their category, business unit, unit of work and current reading).
-using System;
-using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -17,16 +15,12 @@ namespace FrotaServer.Servicos
 
         public JArray ListaCategoriasDeImobilizadoDTO(string sessionId)
         {
-            return new JArray(dados.Tabela("CategoriasDeImobilizado")
-                .OrderBy(c => (string)c["Nome"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
-                .Select(c => c.DeepClone()));
+            return Dados.CopiaOrdenada(dados.Tabela("CategoriasDeImobilizado"), c => (string)c["Nome"]);
         }
 
         public JArray ListaItensDeImobilizado(string sessionId)
         {
-            return new JArray(dados.Tabela("ItensDeImobilizado")
-                .OrderBy(i => (string)i["Descricao"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
-                .Select(i => ItemDeImobilizado((int)i["Id"])));
+            return new JArray(Dados.CopiaOrdenada(dados.Tabela("ItensDeImobilizado"), i => (string)i["Descricao"]).Select(i => ItemDeImobilizado((int)i["Id"])));
         }
 
         /// <summary>

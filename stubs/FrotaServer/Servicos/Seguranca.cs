@@ -30,12 +30,12 @@ namespace FrotaServer.Servicos
 
         public string GetPreferencia(string sessionId, string chave)
         {
-            return (string)Localiza(sessionId, chave)?["Valor"];
+            return (string)localiza(sessionId, chave)?["Valor"];
         }
 
         public void SetPreferencia(string sessionId, string chave, string valor)
         {
-            var preferencia = Localiza(sessionId, chave);
+            var preferencia = localiza(sessionId, chave);
             if (preferencia == null)
             {
                 preferencia = new JObject
@@ -48,7 +48,7 @@ namespace FrotaServer.Servicos
             preferencia["Valor"] = valor;
         }
 
-        private JObject Localiza(string sessionId, string chave)
+        private JObject localiza(string sessionId, string chave)
         {
             var idUsuario = (int)dados.Usuario(sessionId)["Id"];
             return dados.Tabela(TabelaDePreferencias)

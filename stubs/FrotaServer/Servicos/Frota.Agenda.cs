@@ -23,26 +23,12 @@ namespace FrotaServer.Servicos
         /// </summary>
         public JObject ConsultaAgenda(string sessionId, JObject filtro)
         {
-            var manutencoes = filtra(TabelaDeManutencoesAgendadas, filtro, m => atendePeriodo(filtro, m) && atendeSituacao(filtro, m));
-
-            var itens = new JArray(manutencoes.Select(m =>
+            return filtra(TabelaDeManutencoesAgendadas, filtro, m => atendePeriodo(filtro, m) && atendeSituacao(filtro, m), m =>
             {
-                var item = camposDe(m.Linha);
+                var item = camposDe(m);
                 item.Remove("Observacoes");
-                item["IdCategoriaDeImobilizado"] = m.Bem?["IdCategoria"];
-                item["IdUnidadeDeNegocio"] = m.Bem?["IdUnidadeDeNegocio"];
                 return item;
-            }));
-            var bens = manutencoes.Where(m => m.Bem != null).Select(m => m.Bem).GroupBy(b => (int)b["Id"]).Select(g => g.First()).ToList();
-
-            return new JObject
-            {
-                ["Itens"] = itens,
-                ["ItensDeImobilizado"] = new JArray(bens),
-                ["Categorias"] = referenciados("CategoriasDeImobilizado", bens.Select(b => (int?)b["IdCategoria"])),
-                ["UnidadesDeNegocio"] = referenciados("UnidadesDeNegocio", bens.Select(b => (int?)b["IdUnidadeDeNegocio"])),
-                ["TiposDeManutencao"] = referenciados(TabelaDeTiposDeManutencoes, manutencoes.Select(m => (int?)m.Linha["IdTipoDeManutencao"]))
-            };
+            });
         }
 
         /// <summary>
@@ -51,16 +37,7 @@ namespace FrotaServer.Servicos
         public JObject ConsultaManutencaoAgendada(string sessionId, int id)
         {
             var manutencao = camposDe(dados.Consulta(TabelaDeManutencoesAgendadas, id));
-            var bem = new Imobilizado(dados).ItemDeImobilizado((int)manutencao["IdItemDeImobilizado"]);
-            var tipo = dados.Tabela(TabelaDeTiposDeManutencoes).FirstOrDefault(t => (int)t["Id"] == (int)manutencao["IdTipoDeManutencao"]);
-
-            manutencao["CodigoDeFrota"] = bem?["CodigoDeFrota"];
-            manutencao["DescricaoDoItemDeImobilizado"] = bem?["Descricao"];
-            manutencao["IdCategoriaDeImobilizado"] = bem?["IdCategoria"];
-            manutencao["NomeDaCategoriaDeImobilizado"] = bem?["NomeDaCategoria"];
-            manutencao["IdUnidadeDeNegocio"] = bem?["IdUnidadeDeNegocio"];
-            manutencao["NomeDaUnidadeDeNegocio"] = bem?["NomeDaUnidadeDeNegocio"];
-            manutencao["DescricaoDoTipoDeManutencao"] = tipo?["Descricao"];
+            completaComBemETipo(manutencao);
             return manutencao;
         }
 

@@ -24,25 +24,7 @@ namespace FrotaServer.Servicos
         /// </summary>
         public JObject ConsultaRegrasDeManutencao(string sessionId, JObject filtro)
         {
-            var regras = filtra(TabelaDeRegrasDeManutencao, filtro, r => true);
-
-            var itens = new JArray(regras.Select(r =>
-            {
-                var item = campos(r.Linha);
-                item["IdCategoriaDeImobilizado"] = r.Bem?["IdCategoria"];
-                item["IdUnidadeDeNegocio"] = r.Bem?["IdUnidadeDeNegocio"];
-                return item;
-            }));
-            var bens = regras.Where(r => r.Bem != null).Select(r => r.Bem).GroupBy(b => (int)b["Id"]).Select(g => g.First()).ToList();
-
-            return new JObject
-            {
-                ["Itens"] = itens,
-                ["ItensDeImobilizado"] = new JArray(bens),
-                ["Categorias"] = referenciados("CategoriasDeImobilizado", bens.Select(b => (int?)b["IdCategoria"])),
-                ["UnidadesDeNegocio"] = referenciados("UnidadesDeNegocio", bens.Select(b => (int?)b["IdUnidadeDeNegocio"])),
-                ["TiposDeManutencao"] = referenciados(TabelaDeTiposDeManutencoes, regras.Select(r => (int?)r.Linha["IdTipoDeManutencao"]))
-            };
+            return filtra(TabelaDeRegrasDeManutencao, filtro, r => true, campos);
         }
 
         /// <summary>
@@ -51,18 +33,9 @@ namespace FrotaServer.Servicos
         public JObject ConsultaRegraDeManutencao(string sessionId, int id)
         {
             var regra = campos(dados.Consulta(TabelaDeRegrasDeManutencao, id));
-            var bem = new Imobilizado(dados).ItemDeImobilizado((int)regra["IdItemDeImobilizado"]);
-            var tipo = dados.Tabela(TabelaDeTiposDeManutencoes).FirstOrDefault(t => (int)t["Id"] == (int)regra["IdTipoDeManutencao"]);
-
-            regra["CodigoDeFrota"] = bem?["CodigoDeFrota"];
-            regra["DescricaoDoItemDeImobilizado"] = bem?["Descricao"];
+            var bem = completaComBemETipo(regra);
             regra["Placa"] = bem?["Placa"];
-            regra["IdCategoriaDeImobilizado"] = bem?["IdCategoria"];
-            regra["NomeDaCategoriaDeImobilizado"] = bem?["NomeDaCategoria"];
-            regra["IdUnidadeDeNegocio"] = bem?["IdUnidadeDeNegocio"];
-            regra["NomeDaUnidadeDeNegocio"] = bem?["NomeDaUnidadeDeNegocio"];
             regra["UltimaLeituraDeHorimetroOdometro"] = bem?["HorimetroOdometroAtual"];
-            regra["DescricaoDoTipoDeManutencao"] = tipo?["Descricao"];
             return regra;
         }
 
@@ -127,10 +100,14 @@ namespace FrotaServer.Servicos
         /// As linhas da tabela, com os seus bens, que atendem ao filtro (categorias e unidades de negócio dos bens, tipos de
         /// manutenção) e à condição, em ordem da descrição do bem e do id.
         /// </summary>
-        private List<(JObject Linha, JObject Bem)> filtra(string tabela, JObject filtro, Func<JObject, bool> condicao)
+        /// <summary>
+        /// As linhas da tabela (com os campos dados) dos bens das categorias e unidades de negócio e dos tipos do filtro
+        /// que atendem a condição, ordenadas pelo bem, com os bens, categorias, unidades e tipos a que se referem.
+        /// </summary>
+        private JObject filtra(string tabela, JObject filtro, Func<JObject, bool> condicao, Func<JObject, JObject> camposDoItem)
         {
             var imobilizado = new Imobilizado(dados);
-            return dados.Tabela(tabela)
+            var linhas = dados.Tabela(tabela)
                 .Select(l => (Linha: l, Bem: imobilizado.ItemDeImobilizado((int)l["IdItemDeImobilizado"])))
                 .Where(l => atende(filtro, "Categorias", (int?)l.Bem?["IdCategoria"])
                     && atende(filtro, "TiposDeManutencao", (int?)l.Linha["IdTipoDeManutencao"])
@@ -139,6 +116,42 @@ namespace FrotaServer.Servicos
                 .OrderBy(l => (string)l.Bem?["Descricao"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
                 .ThenBy(l => (int)l.Linha["Id"])
                 .ToList();
+
+            var itens = new JArray(linhas.Select(l =>
+            {
+                var item = camposDoItem(l.Linha);
+                item["IdCategoriaDeImobilizado"] = l.Bem?["IdCategoria"];
+                item["IdUnidadeDeNegocio"] = l.Bem?["IdUnidadeDeNegocio"];
+                return item;
+            }));
+            var bens = linhas.Where(l => l.Bem != null).Select(l => l.Bem).GroupBy(b => (int)b["Id"]).Select(g => g.First()).ToList();
+
+            return new JObject
+            {
+                ["Itens"] = itens,
+                ["ItensDeImobilizado"] = new JArray(bens),
+                ["Categorias"] = referenciados("CategoriasDeImobilizado", bens.Select(b => (int?)b["IdCategoria"])),
+                ["UnidadesDeNegocio"] = referenciados("UnidadesDeNegocio", bens.Select(b => (int?)b["IdUnidadeDeNegocio"])),
+                ["TiposDeManutencao"] = referenciados(TabelaDeTiposDeManutencoes, linhas.Select(l => (int?)l.Linha["IdTipoDeManutencao"]))
+            };
+        }
+
+        /// <summary>
+        /// Põe na linha o código de frota, a descrição, a categoria e a unidade de negócio do bem e a descrição do tipo de manutenção; devolve o bem.
+        /// </summary>
+        private JObject completaComBemETipo(JObject linha)
+        {
+            var bem = new Imobilizado(dados).ItemDeImobilizado((int)linha["IdItemDeImobilizado"]);
+            var tipo = dados.Tabela(TabelaDeTiposDeManutencoes).FirstOrDefault(t => (int)t["Id"] == (int)linha["IdTipoDeManutencao"]);
+
+            linha["CodigoDeFrota"] = bem?["CodigoDeFrota"];
+            linha["DescricaoDoItemDeImobilizado"] = bem?["Descricao"];
+            linha["IdCategoriaDeImobilizado"] = bem?["IdCategoria"];
+            linha["NomeDaCategoriaDeImobilizado"] = bem?["NomeDaCategoria"];
+            linha["IdUnidadeDeNegocio"] = bem?["IdUnidadeDeNegocio"];
+            linha["NomeDaUnidadeDeNegocio"] = bem?["NomeDaUnidadeDeNegocio"];
+            linha["DescricaoDoTipoDeManutencao"] = tipo?["Descricao"];
+            return bem;
         }
 
         private static bool atende(JObject filtro, string nome, int? id)

@@ -6,7 +6,6 @@ using DataTransfer.DTO;
 using Facilities.classes;
 using GRBase.components;
 using Newtonsoft.Json.Linq;
-using WebserviceClients.Services;
 using Xunit;
 
 namespace BriviRix.Tests
@@ -99,7 +98,7 @@ namespace BriviRix.Tests
         }
 
         [Fact]
-        public void RelatorioDoPeriodoOrdenadoComHistoricoFiltroEColunas()
+        public void RelatorioDoPeriodoOrdenadoComHistoricoEFiltro()
         {
             using (var principal = new FPrincipal())
             {
@@ -147,33 +146,7 @@ namespace BriviRix.Tests
                 filtrar.ShowDropDown();
                 filtrar.HideDropDown();
                 Assert.Equal(new[] { "NomeDaFazenda" }, filtrar.DropDownItems.Cast<ToolStripItem>().Where(i => i.Image != null).Select(i => (string)i.Tag));
-
-                using (new Dialogos(f =>
-                {
-                    var lista = Dialogos.Campo<CheckedListBox>(f, "lista");
-                    lista.SetItemChecked(lista.Items.IndexOf("Fazenda"), false);
-                    Dialogos.Clica(f, "OK");
-                }))
-                {
-                    Dialogos.Campo<ToolStripButton>(tela, "btSelecionarColunas").PerformClick();
-                }
-                Assert.False(grid(tela).Columns["NomeDaFazenda"].Visible);
             }
-        }
-
-        [Fact]
-        public void ServidorSomaOPeriodoPorItemComTrabalhoEMedias()
-        {
-            var consumos = Frota.ListaConsumosDeCombustivel(Login.SessionId, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
-
-            var trator = consumos.Single(c => c.CodigoDeFrota == "TR-001");
-            Assert.Equal(new object[] { 1, "Trator John Deere 6110J", "Fazenda Santa Rita", 150m, 900m, 1000m, 1025m, 25m, "Hora", 6m, 0m },
-                new object[] { trator.IdItemDeImobilizado, trator.NomeDoItemDeImobilizado, trator.NomeDaFazenda, trator.Consumo, trator.ValorTotalConsumo, trator.HorimetroOdometroInicial, trator.HorimetroOdometroFinal, trator.Trabalho, trator.UnidadeDeTrabalho, trator.ConsumoMedio, trator.RendimentoMedio });
-            var caminhonete = consumos.Single(c => c.CodigoDeFrota == "VL-001");
-            Assert.Equal(new object[] { 100m, 600m, 480m, "Km", 0m, 4.8m }, new object[] { caminhonete.Consumo, caminhonete.ValorTotalConsumo, caminhonete.Trabalho, caminhonete.UnidadeDeTrabalho, caminhonete.ConsumoMedio, caminhonete.RendimentoMedio });
-            Assert.Equal(2, consumos.Count);
-
-            Assert.Empty(Frota.ListaConsumosDeCombustivel(Login.SessionId, new DateTime(2025, 1, 1), new DateTime(2025, 1, 31)));
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BriviRix.Views;
 using DataTransfer.DTO;
@@ -20,46 +19,15 @@ namespace BriviRix.Tests
             Login.Entra("admin");
         }
 
-        private static AbastecimentosDeCombustiveisView abrePeloMenu(FPrincipal principal)
-        {
-            principal.Show();
-            var menu = (ToolStripMenuItem)principal.MainMenuStrip.Items[0];
-            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Abastecimentos de combustíveis").PerformClick();
-            return principal.MdiChildren.OfType<AbastecimentosDeCombustiveisView>().Single();
-        }
-
-        private static void periodo(Form tela, string dataInicial, string dataFinal)
-        {
-            Dialogos.Campo<DateTextBox>(tela, "tbDataInicial").TextBox.Text = dataInicial;
-            Dialogos.Campo<DateTextBox>(tela, "tbDataFinal").TextBox.Text = dataFinal;
-            Dialogos.Campo<Button>(tela, "btOk").PerformClick();
-        }
-
         private static object celula(DataGridView grid, int linha, string coluna)
         {
             return grid.Rows[linha].Cells[coluna].Value;
         }
 
-        private static void seleciona(DataGridView grid, int id)
-        {
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (int?)r.Cells["Id"].Value == id).Cells[0];
-        }
-
-        private static void clica(Form tela, string botao)
-        {
-            Dialogos.Campo<ToolStripButton>(tela, botao).PerformClick();
-        }
-
-        private static void invoca(Form tela, string evento, params object[] argumentos)
-        {
-            tela.GetType().GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, argumentos);
-        }
-
         /// <summary>Escolhe na lista de seleção (conta contábil, centro de custos) a linha de nome dado.</summary>
         private static void escolhe(Form selecao, string nome)
         {
-            var grid = Dialogos.Campo<DataGridView>(selecao, "grid");
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Nome"].Value == nome).Cells[0];
+            Dialogos.Seleciona(selecao, r => (string)r.Cells["Nome"].Value == nome);
             Dialogos.Clica(selecao, "OK");
         }
 
@@ -81,10 +49,10 @@ namespace BriviRix.Tests
         {
             using (var principal = new FPrincipal())
             {
-                var tela = abrePeloMenu(principal);
-                var grid = Dialogos.Campo<DataGridView>(tela, "grid");
+                var tela = Dialogos.AbrePeloMenu<AbastecimentosDeCombustiveisView>(principal, "Abastecimentos de combustíveis");
+                var grid = Dialogos.Grid(tela);
                 var seed = ambiente.Servidor.Dados.Tabela("AbastecimentosDeCombustiveis").ToList();
-                periodo(tela, "01/11/2026", "31/12/2026");
+                Dialogos.Periodo(tela, "01/11/2026", "31/12/2026");
 
                 Assert.Equal(seed.Count + 1, grid.Rows.Count);
                 Assert.Equal(seed.Sum(a => (decimal)a["Quantidade"]), celula(grid, seed.Count, "Quantidade"));
@@ -103,7 +71,7 @@ namespace BriviRix.Tests
                     f => escolhe(f, "Combustíveis e lubrificantes - lavouras"),
                     f => escolhe(f, "Lavoura de milho")))
                 {
-                    clica(tela, "btIncluir");
+                    Dialogos.ClicaNoBotao(tela, "btIncluir");
                 }
                 Assert.True(centroDeCustoVisivel);
                 var id = seed.Max(a => (int)a["Id"]) + 1;
@@ -111,14 +79,14 @@ namespace BriviRix.Tests
                 Assert.Equal(id, celula(grid, seed.Count, "Id"));
                 Assert.Equal(612.00m, celula(grid, seed.Count, "ValorTotal"));
 
-                seleciona(grid, id);
+                Dialogos.Seleciona(tela, r => (int?)r.Cells["Id"].Value == id);
                 using (new Dialogos(f =>
                 {
                     Dialogos.Campo<NumericTextBox>(f, "tbQuantidade").Text = "50";
                     Dialogos.Clica(f, "&Salvar");
                 }))
                 {
-                    clica(tela, "btAlterar");
+                    Dialogos.ClicaNoBotao(tela, "btAlterar");
                 }
                 Assert.Equal(306.00m, celula(grid, grid.CurrentRow.Index, "ValorTotal"));
 
@@ -133,25 +101,25 @@ namespace BriviRix.Tests
                     },
                     f =>
                     {
-                        historico = string.Join(",", Dialogos.Campo<DataGridView>(f, "grid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Descricao"].Value));
+                        historico = string.Join(",", Dialogos.Coluna(f, "Descricao"));
                         f.Close();
                     },
                     f =>
                     {
-                        partidas = Dialogos.Campo<DataGridView>(f, "grid").Rows.Cast<DataGridViewRow>()
+                        partidas = Dialogos.Grid(f).Rows.Cast<DataGridViewRow>()
                             .Select(r => $"{r.Cells["NomeDaConta"].Value}|{r.Cells["NomeDoCentroDeCusto"].Value}|{r.Cells["Debito"].FormattedValue}|{r.Cells["Credito"].FormattedValue}").ToArray();
                         f.Close();
                     },
                     f =>
                     {
-                        horimetro = string.Join(",", Dialogos.Campo<DataGridView>(f, "grid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Origem"].Value));
+                        horimetro = string.Join(",", Dialogos.Coluna(f, "Origem"));
                         f.Close();
                     }))
                 {
-                    clica(tela, "btConsultar");
-                    clica(tela, "btConsultarLog");
-                    clica(tela, "btLancamentoContabil");
-                    clica(tela, "btHistoricoHorimetro");
+                    Dialogos.ClicaNoBotao(tela, "btConsultar");
+                    Dialogos.ClicaNoBotao(tela, "btConsultarLog");
+                    Dialogos.ClicaNoBotao(tela, "btLancamentoContabil");
+                    Dialogos.ClicaNoBotao(tela, "btHistoricoHorimetro");
                 }
                 Assert.True(somenteLeitura);
                 Assert.Equal("Inclusão,Alteração", historico);
@@ -159,10 +127,10 @@ namespace BriviRix.Tests
                 Assert.Equal(new[] { $"Combustíveis e lubrificantes - lavouras|Lavoura de milho|{valor}|", $"Estoque de combustíveis e lubrificantes|||{valor}" }, partidas);
                 Assert.Contains($"Abastecimento {id}", horimetro);
 
-                seleciona(grid, id);
+                Dialogos.Seleciona(tela, r => (int?)r.Cells["Id"].Value == id);
                 using (new Dialogos(f => Dialogos.Clica(f, "Yes")))
                 {
-                    clica(tela, "btExcluir");
+                    Dialogos.ClicaNoBotao(tela, "btExcluir");
                 }
                 Assert.Equal(seed.Count + 1, grid.Rows.Count);
                 Assert.Equal(seed.Count, ambiente.Servidor.Dados.Tabela("AbastecimentosDeCombustiveis").Count);
@@ -209,58 +177,46 @@ namespace BriviRix.Tests
         {
             using (var principal = new FPrincipal())
             {
-                var tela = abrePeloMenu(principal);
-                var grid = Dialogos.Campo<DataGridView>(tela, "grid");
+                var tela = Dialogos.AbrePeloMenu<AbastecimentosDeCombustiveisView>(principal, "Abastecimentos de combustíveis");
+                var grid = Dialogos.Grid(tela);
                 var dialogos = new Dialogos(f => Dialogos.Clica(f, "OK"), f => Dialogos.Clica(f, "OK"), f => Dialogos.Clica(f, "OK"));
                 using (dialogos)
                 {
-                    periodo(tela, "30/11/2026", "01/11/2026");
-                    periodo(tela, "", "30/11/2026");
-                    periodo(tela, "01/11/2025", "30/11/2026");
+                    Dialogos.Periodo(tela, "30/11/2026", "01/11/2026");
+                    Dialogos.Periodo(tela, "", "30/11/2026");
+                    Dialogos.Periodo(tela, "01/11/2025", "30/11/2026");
                 }
                 Assert.Contains("Data inicial posterior à final!", dialogos.Mensagens[0]);
                 Assert.Contains("Data inicial não informada!", dialogos.Mensagens[1]);
                 Assert.Contains("Período superior a 365 dias!", dialogos.Mensagens[2]);
 
                 var seed = ambiente.Servidor.Dados.Tabela("AbastecimentosDeCombustiveis").Where(a => (int)a["Id"] <= 8).ToList();
-                periodo(tela, "01/11/2026", "31/12/2026");
+                Dialogos.Periodo(tela, "01/11/2026", "31/12/2026");
                 Dialogos.Campo<TextBox>(tela, "tbLocalizar").Text = "Hilux";
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(65m, celula(grid, 1, "Quantidade"));
                 Dialogos.Campo<TextBox>(tela, "tbLocalizar").Text = "";
 
-                invoca(tela, "grid_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["Quantidade"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Dialogos.Ordena(tela, "Quantidade");
                 Assert.Equal(seed.Max(a => (decimal)a["Quantidade"]), celula(grid, 0, "Quantidade"));
                 Assert.Null(celula(grid, grid.Rows.Count - 1, "Id"));
 
-                var btFiltrar = Dialogos.Campo<ToolStripDropDownButton>(tela, "btFiltrar");
-                var combustivel = btFiltrar.DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == "NomeDoItemDeEstoque");
-                using (new Dialogos(f =>
-                {
-                    var lista = Dialogos.Todos<CheckedListBox>(f).Single();
-                    lista.SetItemChecked(lista.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("Gasolina")), false);
-                    Dialogos.Clica(f, "OK");
-                }))
-                {
-                    invoca(tela, "btFiltrar_DropDownItemClicked", btFiltrar, new ToolStripItemClickedEventArgs(combustivel));
-                }
+                Assert.Equal(new[] { "NomeDoItemDeEstoque" }, Dialogos.AutoFiltra(tela, "NomeDoItemDeEstoque", f => Dialogos.Marca(f, false, "Gasolina comum")));
                 var diesel = seed.Where(a => (int)a["IdItemDeEstoque"] == 1).ToList();
                 Assert.Equal(diesel.Count + 1, grid.Rows.Count);
                 Assert.Equal(diesel.Sum(a => (decimal)a["ValorTotal"]), celula(grid, diesel.Count, "ValorTotal"));
                 Assert.Equal(decimal.Round(diesel.Sum(a => (decimal)a["ValorTotal"]) / diesel.Sum(a => (decimal)a["Quantidade"]), 2), celula(grid, diesel.Count, "CustoMedio"));
-                invoca(tela, "btFiltrar_DropDownOpening", btFiltrar, EventArgs.Empty);
-                Assert.NotNull(combustivel.Image);
 
                 grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
                 var nenhum = new Dialogos(f => f.Close());
                 using (nenhum)
                 {
-                    clica(tela, "btAlterar");
-                    clica(tela, "btConsultar");
-                    clica(tela, "btExcluir");
-                    clica(tela, "btConsultarLog");
-                    clica(tela, "btLancamentoContabil");
-                    clica(tela, "btHistoricoHorimetro");
+                    Dialogos.ClicaNoBotao(tela, "btAlterar");
+                    Dialogos.ClicaNoBotao(tela, "btConsultar");
+                    Dialogos.ClicaNoBotao(tela, "btExcluir");
+                    Dialogos.ClicaNoBotao(tela, "btConsultarLog");
+                    Dialogos.ClicaNoBotao(tela, "btLancamentoContabil");
+                    Dialogos.ClicaNoBotao(tela, "btHistoricoHorimetro");
                 }
                 Assert.Equal(1, nenhum.Pendentes);
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using Facilities.classes;
@@ -51,48 +50,18 @@ namespace BriviRix.Tests
             });
         }
 
-        private static FConsumoDeCombustivel abrePeloMenu(FPrincipal principal)
-        {
-            principal.Show();
-            var menu = (ToolStripMenuItem)principal.MainMenuStrip.Items[0];
-            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Consumo de combustível").PerformClick();
-            return principal.MdiChildren.OfType<FConsumoDeCombustivel>().Single();
-        }
-
-        private static DataGridView grid(Form tela)
-        {
-            return Dialogos.Campo<DataGridView>(tela, "grid");
-        }
-
-        private static string[] coluna(Form tela, string nome)
-        {
-            return grid(tela).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[nome].FormattedValue)).ToArray();
-        }
-
         private static string n(decimal valor)
         {
             return valor.ToString("#,##0.00");
         }
 
-        private static void periodo(Form tela, string inicial, string final)
-        {
-            Dialogos.Campo<DateTextBox>(tela, "tbDataInicial").TextBox.Text = inicial;
-            Dialogos.Campo<DateTextBox>(tela, "tbDataFinal").TextBox.Text = final;
-            Dialogos.Campo<Button>(tela, "btOk").PerformClick();
-        }
-
-        private static void invoca(object alvo, string metodo, object argumento)
-        {
-            alvo.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { argumento.GetType() }, null).Invoke(alvo, new[] { argumento });
-        }
-
         private static string historico(Form tela, int linha)
         {
             string aberto = null;
-            grid(tela).CurrentCell = grid(tela).Rows[linha].Cells[0];
+            Dialogos.Grid(tela).CurrentCell = Dialogos.Grid(tela).Rows[linha].Cells[0];
             using (new Dialogos(f => { aberto = f.Text; f.Close(); }))
             {
-                Dialogos.Campo<ToolStripButton>(tela, "btConsultarHistoricoHorimetroOdometro").PerformClick();
+                Dialogos.ClicaNoBotao(tela, "btConsultarHistoricoHorimetroOdometro");
             }
             return aberto;
         }
@@ -102,50 +71,36 @@ namespace BriviRix.Tests
         {
             using (var principal = new FPrincipal())
             {
-                var tela = abrePeloMenu(principal);
+                var tela = Dialogos.AbrePeloMenu<FConsumoDeCombustivel>(principal, "Consumo de combustível");
                 Assert.Equal(DateTime.Today.AddDays(-30).ToString("dd/MM/yyyy"), Dialogos.Campo<DateTextBox>(tela, "tbDataInicial").TextBox.Text);
                 Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), Dialogos.Campo<DateTextBox>(tela, "tbDataFinal").TextBox.Text);
 
                 using (var d = new Dialogos(f => Dialogos.Clica(f, "OK"), f => Dialogos.Clica(f, "OK")))
                 {
-                    periodo(tela, "", "31/03/2025");
-                    periodo(tela, "01/04/2025", "01/03/2025");
+                    Dialogos.Periodo(tela, "", "31/03/2025");
+                    Dialogos.Periodo(tela, "01/04/2025", "01/03/2025");
                     Assert.Equal(new[] { "Data inicial não informada!", "Data inicial superior à data final!" }, d.Mensagens.Select(m => m.Trim()));
                 }
 
-                periodo(tela, "01/03/2025", "31/03/2025");
-                Assert.Equal(new[] { "TR-001", "VL-001", "" }, coluna(tela, "CodigoDeFrota"));
-                Assert.Equal(new[] { "150", "100", "250" }, coluna(tela, "Consumo"));
-                Assert.Equal(new[] { n(1000), n(20000), "" }, coluna(tela, "HorimetroOdometroInicial"));
-                Assert.Equal(new[] { "Hora", "Km", "" }, coluna(tela, "UnidadeDeTrabalho"));
-                Assert.Equal(n(0), coluna(tela, "Trabalho").Last());
+                Dialogos.Periodo(tela, "01/03/2025", "31/03/2025");
+                Assert.Equal(new[] { "TR-001", "VL-001", "" }, Dialogos.Coluna(tela, "CodigoDeFrota"));
+                Assert.Equal(new[] { "150", "100", "250" }, Dialogos.Coluna(tela, "Consumo"));
+                Assert.Equal(new[] { n(1000), n(20000), "" }, Dialogos.Coluna(tela, "HorimetroOdometroInicial"));
+                Assert.Equal(new[] { "Hora", "Km", "" }, Dialogos.Coluna(tela, "UnidadeDeTrabalho"));
+                Assert.Equal(n(0), Dialogos.Coluna(tela, "Trabalho").Last());
 
-                var frota = new DataGridViewCellMouseEventArgs(grid(tela).Columns["CodigoDeFrota"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                invoca(grid(tela), "OnColumnHeaderMouseClick", frota);
-                Assert.Equal(new[] { "TR-001", "VL-001", "" }, coluna(tela, "CodigoDeFrota"));
-                invoca(grid(tela), "OnColumnHeaderMouseClick", frota);
-                Assert.Equal(new[] { "VL-001", "TR-001", "" }, coluna(tela, "CodigoDeFrota"));
+                Dialogos.Ordena(tela, "CodigoDeFrota");
+                Assert.Equal(new[] { "TR-001", "VL-001", "" }, Dialogos.Coluna(tela, "CodigoDeFrota"));
+                Dialogos.Ordena(tela, "CodigoDeFrota");
+                Assert.Equal(new[] { "VL-001", "TR-001", "" }, Dialogos.Coluna(tela, "CodigoDeFrota"));
 
                 Assert.Equal("Histórico de horímetro/odômetro - VL-001 Caminhonete Toyota Hilux", historico(tela, 0));
                 Assert.Null(historico(tela, 2));
 
-                var filtrar = Dialogos.Campo<ToolStripDropDownButton>(tela, "btFiltrar");
-                var fazenda = filtrar.DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == "NomeDaFazenda");
-                using (new Dialogos(f =>
-                {
-                    var lista = Dialogos.Todos<CheckedListBox>(f).Single();
-                    lista.SetItemChecked(lista.Items.IndexOf("Fazenda Boa Vista"), false);
-                    Dialogos.Clica(f, "OK");
-                }))
-                {
-                    invoca(filtrar, "OnDropDownItemClicked", new ToolStripItemClickedEventArgs(fazenda));
-                }
-                Assert.Equal(new[] { "TR-001", "" }, coluna(tela, "CodigoDeFrota"));
-                Assert.Equal(new[] { "150", "150" }, coluna(tela, "Consumo"));
-                Assert.Equal(n(25), coluna(tela, "Trabalho").Last());
-                filtrar.ShowDropDown();
-                filtrar.HideDropDown();
-                Assert.Equal(new[] { "NomeDaFazenda" }, filtrar.DropDownItems.Cast<ToolStripItem>().Where(i => i.Image != null).Select(i => (string)i.Tag));
+                Assert.Equal(new[] { "NomeDaFazenda" }, Dialogos.AutoFiltra(tela, "NomeDaFazenda", f => Dialogos.Marca(f, false, "Fazenda Boa Vista")));
+                Assert.Equal(new[] { "TR-001", "" }, Dialogos.Coluna(tela, "CodigoDeFrota"));
+                Assert.Equal(new[] { "150", "150" }, Dialogos.Coluna(tela, "Consumo"));
+                Assert.Equal(n(25), Dialogos.Coluna(tela, "Trabalho").Last());
             }
         }
 

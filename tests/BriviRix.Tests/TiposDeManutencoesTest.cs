@@ -16,22 +16,9 @@ namespace BriviRix.Tests
             Login.Entra("admin");
         }
 
-        private static TiposDeManutencoesView abrePeloMenu(FPrincipal principal)
+        private static void seleciona(Form tela, string descricao)
         {
-            principal.Show();
-            var menu = (ToolStripMenuItem)principal.MainMenuStrip.Items[0];
-            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Tipos de manutenção").PerformClick();
-            return principal.MdiChildren.OfType<TiposDeManutencoesView>().Single();
-        }
-
-        private static string[] descricoes(DataGridView grid)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Descricao"].Value).ToArray();
-        }
-
-        private static void seleciona(DataGridView grid, string descricao)
-        {
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Descricao"].Value == descricao).Cells[0];
+            Dialogos.Seleciona(tela, r => (string)r.Cells["Descricao"].Value == descricao);
         }
 
         private static void edita(Form dialogo, string descricao)
@@ -45,24 +32,23 @@ namespace BriviRix.Tests
         {
             using (var principal = new FPrincipal())
             {
-                var tela = abrePeloMenu(principal);
-                var grid = Dialogos.Campo<DataGridView>(tela, "grid");
+                var tela = Dialogos.AbrePeloMenu<TiposDeManutencoesView>(principal, "Tipos de manutenção");
                 var semeados = ambiente.Servidor.Dados.Tabela("TiposDeManutencoes").Count;
-                Assert.Equal(semeados, grid.Rows.Count);
+                Assert.Equal(semeados, Dialogos.Grid(tela).Rows.Count);
 
                 using (new Dialogos(f => edita(f, "Alinhamento")))
                 {
-                    Dialogos.Campo<ToolStripButton>(tela, "btIncluir").PerformClick();
+                    Dialogos.ClicaNoBotao(tela, "btIncluir");
                 }
-                Assert.Contains("Alinhamento", descricoes(grid));
+                Assert.Contains("Alinhamento", Dialogos.Coluna(tela, "Descricao"));
 
-                seleciona(grid, "Alinhamento");
+                seleciona(tela, "Alinhamento");
                 using (new Dialogos(f => edita(f, "Alinhamento e balanceamento")))
                 {
-                    Dialogos.Campo<ToolStripButton>(tela, "btAlterar").PerformClick();
+                    Dialogos.ClicaNoBotao(tela, "btAlterar");
                 }
 
-                seleciona(grid, "Alinhamento e balanceamento");
+                seleciona(tela, "Alinhamento e balanceamento");
                 bool somenteLeitura = false;
                 using (new Dialogos(f =>
                 {
@@ -70,21 +56,21 @@ namespace BriviRix.Tests
                     Dialogos.Clica(f, "Fechar");
                 }))
                 {
-                    Dialogos.Campo<ToolStripButton>(tela, "btConsultar").PerformClick();
+                    Dialogos.ClicaNoBotao(tela, "btConsultar");
                 }
                 Assert.True(somenteLeitura);
 
-                Dialogos.Campo<ToolStripButton>(tela, "btAtualizar").PerformClick();
-                Assert.Contains("Alinhamento e balanceamento", descricoes(grid));
+                Dialogos.ClicaNoBotao(tela, "btAtualizar");
+                Assert.Contains("Alinhamento e balanceamento", Dialogos.Coluna(tela, "Descricao"));
 
-                seleciona(grid, "Alinhamento e balanceamento");
+                seleciona(tela, "Alinhamento e balanceamento");
                 using (new Dialogos(f => Dialogos.Clica(f, "Yes")))
                 {
-                    Dialogos.Campo<ToolStripButton>(tela, "btExcluir").PerformClick();
+                    Dialogos.ClicaNoBotao(tela, "btExcluir");
                 }
-                Dialogos.Campo<ToolStripButton>(tela, "btAtualizar").PerformClick();
-                Assert.DoesNotContain("Alinhamento e balanceamento", descricoes(grid));
-                Assert.Equal(semeados, grid.Rows.Count);
+                Dialogos.ClicaNoBotao(tela, "btAtualizar");
+                Assert.DoesNotContain("Alinhamento e balanceamento", Dialogos.Coluna(tela, "Descricao"));
+                Assert.Equal(semeados, Dialogos.Grid(tela).Rows.Count);
             }
         }
 
@@ -93,16 +79,16 @@ namespace BriviRix.Tests
         {
             using (var principal = new FPrincipal())
             {
-                var tela = abrePeloMenu(principal);
+                var tela = Dialogos.AbrePeloMenu<TiposDeManutencoesView>(principal, "Tipos de manutenção");
                 var dialogos = new Dialogos(f => edita(f, ""), f => Dialogos.Clica(f, "OK"), f => Dialogos.Clica(f, "Cancelar"));
                 using (dialogos)
                 {
-                    Dialogos.Campo<ToolStripButton>(tela, "btIncluir").PerformClick();
+                    Dialogos.ClicaNoBotao(tela, "btIncluir");
                 }
 
                 Assert.Equal("Descrição não informada!", dialogos.Mensagens.Single().Trim());
                 Assert.Equal(0, dialogos.Pendentes);
-                Assert.Equal(ambiente.Servidor.Dados.Tabela("TiposDeManutencoes").Count, Dialogos.Campo<DataGridView>(tela, "grid").Rows.Count);
+                Assert.Equal(ambiente.Servidor.Dados.Tabela("TiposDeManutencoes").Count, Dialogos.Grid(tela).Rows.Count);
             }
         }
 
@@ -111,15 +97,14 @@ namespace BriviRix.Tests
         {
             using (var principal = new FPrincipal())
             {
-                var tela = abrePeloMenu(principal);
-                var grid = Dialogos.Campo<DataGridView>(tela, "grid");
-                var id = (int)grid.CurrentRow.Cells["Id"].Value;
+                var tela = Dialogos.AbrePeloMenu<TiposDeManutencoesView>(principal, "Tipos de manutenção");
+                var id = (int)Dialogos.Grid(tela).CurrentRow.Cells["Id"].Value;
                 ambiente.Servidor.Dados.Exclui("TiposDeManutencoes", id, Login.SessionId, "TIPOS DE MANUTENÇÕES");
 
                 var dialogos = new Dialogos(f => Dialogos.Clica(f, "Yes"), f => Dialogos.Clica(f, "OK"));
                 using (dialogos)
                 {
-                    Dialogos.Campo<ToolStripButton>(tela, "btExcluir").PerformClick();
+                    Dialogos.ClicaNoBotao(tela, "btExcluir");
                 }
 
                 Assert.Equal($"Registro {id} não encontrado em TiposDeManutencoes.", dialogos.Mensagens.Last());
@@ -134,7 +119,7 @@ namespace BriviRix.Tests
 
             using (var principal = new FPrincipal())
             {
-                var tela = abrePeloMenu(principal);
+                var tela = Dialogos.AbrePeloMenu<TiposDeManutencoesView>(principal, "Tipos de manutenção");
                 Assert.False(Dialogos.Campo<ToolStripButton>(tela, "btIncluir").Visible);
                 Assert.False(Dialogos.Campo<ToolStripButton>(tela, "btAlterar").Visible);
                 Assert.False(Dialogos.Campo<ToolStripButton>(tela, "btExcluir").Visible);

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using BriviRix.Interfaces;
 using BriviRix.ViewModels;
 using DataTransfer.DTO;
@@ -21,86 +19,46 @@ namespace BriviRix.Tests
             Login.Entra("admin");
         }
 
-        private class Tela : IIntegracaoNuntecUserControl
+        private class Tela : Integracao.Tela<ParametrosDeIntegracaoNuntecDTO>, IIntegracaoNuntecUserControl
         {
-            public string DadosExibidos;
-            public Func<ParametrosDeIntegracaoNuntecDTO, bool> Edita;
-
-            public void ExibeDadosDoEvento(string dadosDoEvento) => DadosExibidos = dadosDoEvento;
-
-            public bool EditaParametros(ParametrosDeIntegracaoNuntecDTO parametros) => Edita(parametros);
         }
 
-        private class TelaDeParametros : IParametrosDeIntegracaoNuntecView
+        private class TelaDeParametros : Integracao.TelaDeParametros, IParametrosDeIntegracaoNuntecView
         {
-            public ContaContabilDTO Conta;
-            public CentroDeCustoDTO CentroDeCustos;
-
-            public ContaContabilDTO SelecionaContaContabil(bool isMostrarContasInativas) => Conta;
-
-            public CentroDeCustoDTO SelecionaCentroDeCustos() => CentroDeCustos;
         }
 
         [Fact]
         public void ListaEventosAlteraParametrosESincroniza()
         {
-            using (var principal = new FPrincipal())
-            using (var dialogos = new Dialogos())
-            {
-                principal.Show();
-                var menu = (ToolStripMenuItem)principal.MainMenuStrip.Items[0];
-                menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Integração Nuntec").PerformClick();
-                Assert.Empty(principal.MdiChildren);
-                Assert.Single(dialogos.Mensagens);
-            }
+            Integracao.MenuAvisaENaoAbreATela("Integração Nuntec");
 
             using (var dialogos = new Dialogos())
             {
                 var tela = new Tela();
                 var vm = new IntegracaoNuntecViewModel(tela);
 
-                Assert.Equal("20/01/2025", IntegracaoCTASmartTest.diaSelecionado(vm.Nodes).Texto);
-                vm.NodeSelecionado = IntegracaoCTASmartTest.diaSelecionado(vm.Nodes);
-                Assert.Equal(new[] { 2, 3 }, vm.Eventos.Select(e => e.IdEvento));
-                Assert.Equal(3, vm.EventoSelecionado.IdEvento);
-                Assert.Contains(Environment.NewLine + "  <Transacao>", vm.DadosDoEvento);
-                Assert.Equal(vm.Evento.Dados, tela.DadosExibidos);
-                Assert.Equal("Leitura N-5410 (frota CA-002): item de imobilizado inativo.", vm.ExcecoesDoEvento);
+                Integracao.ConfereODia(vm, tela, "20/01/2025", new[] { 2, 3 }, "Transacao", "Leitura N-5410 (frota CA-002): item de imobilizado inativo.");
+                Assert.Equal(new[] { 3 }, Integracao.Busca(vm, "noite"));
 
-                vm.TextToSearch = "noite";
-                Assert.Equal(new[] { 3 }, vm.Eventos.Select(e => e.IdEvento));
-                vm.TextToSearch = null;
-
-                var contas = ContabilidadeGerencial.ListaContasContabeis(Login.SessionId);
-                var centros = ContabilidadeGerencial.ListaCentrosDeCustos(Login.SessionId);
                 tela.Edita = p =>
                 {
-                    var parametros = new ParametrosDeIntegracaoNuntecViewModel(new TelaDeParametros { Conta = contas.Single(c => c.CodigoReduzido == 431), CentroDeCustos = centros.Single(c => c.Nome == "Pecuária de corte") }, p);
-                    parametros.IsIntegracaoAtiva = true;
-                    parametros.EnderecoDoServidor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "leituras-nuntec.xml");
+                    var parametros = new ParametrosDeIntegracaoNuntecViewModel(new TelaDeParametros { Conta = Integracao.Conta(431), CentroDeCustos = Integracao.Centro("Pecuária de corte") }, p);
                     parametros.Senha = "nova senha";
-                    parametros.SelecionaContaContabilConsumo();
-                    parametros.SelecionaCentroDeCustosConsumo();
-                    return parametros.Salva();
+                    return Integracao.Ativa(parametros, "leituras-nuntec.xml");
                 };
                 vm.AlteraParametros();
                 Assert.Equal("nova senha", (string)ambiente.Servidor.Dados.Tabela("ParametrosDeIntegracaoNuntec").Single()["Senha"]);
 
-                vm.Sincroniza();
-                vm.NodeSelecionado = IntegracaoCTASmartTest.diaSelecionado(vm.Nodes);
-                Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), vm.NodeSelecionado.Texto);
+                Integracao.Sincroniza(vm);
                 var evento = ambiente.Servidor.Dados.Tabela("EventosDeIntegracaoNuntec").Single(e => (int)e["Id"] == vm.Evento.Id);
                 Assert.Equal(new[] { 4, 2, 2 }, new[] { (int)evento["NumeroDeItens"], (int)evento["NumeroDeSucessos"], (int)evento["NumeroDeExcecoes"] });
                 Assert.Equal(new[]
                 {
                     "Leitura N-5502 (frota CA-002): item de imobilizado inativo.",
                     "Leitura N-5503 (frota TR-002): quantidade inválida (0,00)."
-                }, vm.ExcecoesDoEvento.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+                }, Integracao.Linhas(vm.ExcecoesDoEvento));
 
-                var abastecimentos = ambiente.Servidor.Dados.Tabela("AbastecimentosDeCombustiveis")
-                    .Where(a => (DateTime)a["DataReferencia"] == new DateTime(2025, 3, 11));
-                Assert.Equal(new[] { "N-5501", "N-5504" }, abastecimentos.Select(a => (string)a["CodigoDaLeitura"]));
-                Assert.All(abastecimentos, a => Assert.Equal(new[] { 3, 3 }, new[] { (int)a["IdContaDebito"], (int)a["IdCentroDeCusto"] }));
+                Integracao.ConfereAbastecimentos(ambiente, new DateTime(2025, 3, 11), 3, 3, "N-5501", "N-5504");
                 Assert.Empty(dialogos.Mensagens);
             }
         }
@@ -113,14 +71,14 @@ namespace BriviRix.Tests
             var vm = new ParametrosDeIntegracaoNuntecViewModel(tela, new ParametrosDeIntegracaoNuntecDTO { IsIntegracaoAtiva = true, EnderecoDoServidor = "leituras-nuntec.xml" });
 
             Assert.False(vm.Salva());
-            Assert.Equal(new[] { "NomeDoUsuario", "Senha", "DescricaoDaContaContabilConsumo" }, IntegracaoCTASmartTest.comErro(vm, campos));
+            Assert.Equal(new[] { "NomeDoUsuario", "Senha", "DescricaoDaContaContabilConsumo" }, Integracao.ComErro(vm, campos));
 
             vm.NomeDoUsuario = "frota";
             vm.Senha = "segredo";
-            tela.Conta = ContabilidadeGerencial.ListaContasContabeis(Login.SessionId).Single(c => c.CodigoReduzido == 413);
+            tela.Conta = Integracao.Conta(413);
             vm.SelecionaContaContabilConsumo();
             Assert.False(vm.Salva());
-            Assert.Equal(new[] { "DescricaoDoCentroDeCustosConsumo" }, IntegracaoCTASmartTest.comErro(vm, campos));
+            Assert.Equal(new[] { "DescricaoDoCentroDeCustosConsumo" }, Integracao.ComErro(vm, campos));
 
             tela.CentroDeCustos = ContabilidadeGerencial.ListaCentrosDeCustos(Login.SessionId).First();
             vm.SelecionaCentroDeCustosConsumo();

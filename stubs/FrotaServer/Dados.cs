@@ -56,10 +56,13 @@ namespace FrotaServer
             return linhas;
         }
 
+        /// <summary>Ordem alfabética dos textos: pt-BR, sem distinguir maiúsculas.</summary>
+        public static readonly StringComparer OrdemAlfabetica = StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true);
+
         /// <summary>Cópias das linhas em ordem da chave (texto: pt-BR sem distinguir maiúsculas, se não vier outro comparador).</summary>
         public static JArray CopiaOrdenada<TChave>(IEnumerable<JObject> linhas, Func<JObject, TChave> chave, IComparer<TChave> comparador = null)
         {
-            comparador = comparador ?? (typeof(TChave) == typeof(string) ? (IComparer<TChave>)StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true) : Comparer<TChave>.Default);
+            comparador = comparador ?? (typeof(TChave) == typeof(string) ? (IComparer<TChave>)OrdemAlfabetica : Comparer<TChave>.Default);
             return new JArray(linhas.OrderBy(chave, comparador).Select(l => l.DeepClone()));
         }
 

@@ -1,7 +1,6 @@
 // Stand-in for the ERP's server (can't be had): fleet service, fuel consumption report (per asset, from the period's fuelings).
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -17,14 +16,13 @@ namespace FrotaServer.Servicos
         public JArray ListaConsumosDeCombustivel(string sessionId, DateTime dataInicial, DateTime dataFinal)
         {
             var imobilizado = new Imobilizado(dados);
-            var comparador = StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true);
 
             var consumos = dados.Tabela("AbastecimentosDeCombustiveis")
                 .Where(a => ((DateTime)a["DataReferencia"]).Date >= dataInicial.Date && ((DateTime)a["DataReferencia"]).Date <= dataFinal.Date)
                 .GroupBy(a => (int)a["IdItemDeImobilizado"])
                 .Select(g => consumo(imobilizado.ItemDeImobilizado(g.Key), g.Key, g.OrderBy(a => (DateTime)a["DataReferencia"]).ThenBy(a => (decimal?)a["HorimetroOdometro"]).ToList()))
-                .OrderBy(c => (string)c["NomeDaCategoriaDeImobilizado"], comparador)
-                .ThenBy(c => (string)c["NomeDoItemDeImobilizado"], comparador);
+                .OrderBy(c => (string)c["NomeDaCategoriaDeImobilizado"], Dados.OrdemAlfabetica)
+                .ThenBy(c => (string)c["NomeDoItemDeImobilizado"], Dados.OrdemAlfabetica);
 
             return new JArray(consumos);
         }

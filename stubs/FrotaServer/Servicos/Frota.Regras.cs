@@ -1,7 +1,6 @@
 // Stand-in for the ERP's server (can't be had): fleet service, maintenance rules (per asset and maintenance type, by days, hours or km).
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -97,10 +96,6 @@ namespace FrotaServer.Servicos
         }
 
         /// <summary>
-        /// As linhas da tabela, com os seus bens, que atendem ao filtro (categorias e unidades de negócio dos bens, tipos de
-        /// manutenção) e à condição, em ordem da descrição do bem e do id.
-        /// </summary>
-        /// <summary>
         /// As linhas da tabela (com os campos dados) dos bens das categorias e unidades de negócio e dos tipos do filtro
         /// que atendem a condição, ordenadas pelo bem, com os bens, categorias, unidades e tipos a que se referem.
         /// </summary>
@@ -113,7 +108,7 @@ namespace FrotaServer.Servicos
                     && atende(filtro, "TiposDeManutencao", (int?)l.Linha["IdTipoDeManutencao"])
                     && atende(filtro, "UnidadesDeNegocio", (int?)l.Bem?["IdUnidadeDeNegocio"])
                     && condicao(l.Linha))
-                .OrderBy(l => (string)l.Bem?["Descricao"], StringComparer.Create(CultureInfo.GetCultureInfo("pt-BR"), true))
+                .OrderBy(l => (string)l.Bem?["Descricao"], Dados.OrdemAlfabetica)
                 .ThenBy(l => (int)l.Linha["Id"])
                 .ToList();
 

@@ -20,7 +20,9 @@ namespace FrotaServer.Servicos
 
         public JArray ListaItensDeImobilizado(string sessionId)
         {
-            return new JArray(Dados.CopiaOrdenada(dados.Tabela("ItensDeImobilizado"), i => (string)i["Descricao"]).Select(i => ItemDeImobilizado((int)i["Id"])));
+            return new JArray(dados.Tabela("ItensDeImobilizado")
+                .OrderBy(i => (string)i["Descricao"], Dados.OrdemAlfabetica)
+                .Select(i => ItemDeImobilizado((int)i["Id"])));
         }
 
         /// <summary>

@@ -48,6 +48,7 @@ namespace ExcelUtility
 
                 foreach (DataGridViewRow linhaDaGrade in grid.Rows)
                 {
+                    if (linhaDaGrade.IsNewRow) continue;
                     linha++;
 
                     for (var i = 0; i < colunas.Count; i++)

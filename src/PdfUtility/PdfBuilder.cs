@@ -44,6 +44,7 @@ namespace PdfUtility
 
                 foreach (DataGridViewRow linha in grid.Rows)
                 {
+                    if (linha.IsNewRow) continue;
                     if (y + alturaDaLinha > pagina.PageSize.Height - margem)
                     {
                         pagina.Dispose();

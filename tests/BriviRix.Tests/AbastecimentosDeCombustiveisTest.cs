@@ -31,6 +31,11 @@ namespace BriviRix.Tests
             Dialogos.Clica(selecao, "OK");
         }
 
+        private static int?[] ids(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => (int?)r.Cells["Id"].Value).ToArray();
+        }
+
         private static void preenche(Form f, string data, int idVeiculo, string quantidade, string horimetro)
         {
             Dialogos.Campo<DateTextBox>(f, "tbDataReferencia").TextBox.Text = data;
@@ -78,6 +83,8 @@ namespace BriviRix.Tests
                 Assert.Equal(seed.Count + 2, grid.Rows.Count);
                 Assert.Equal(id, celula(grid, seed.Count, "Id"));
                 Assert.Equal(612.00m, celula(grid, seed.Count, "ValorTotal"));
+                Dialogos.AutoFiltra(tela, "NomeDoItemDeEstoque", f => Dialogos.Marca(f, false));
+                Assert.Contains(id, ids(grid));
 
                 Dialogos.Seleciona(tela, r => (int?)r.Cells["Id"].Value == id);
                 using (new Dialogos(f =>
@@ -134,6 +141,8 @@ namespace BriviRix.Tests
                 }
                 Assert.Equal(seed.Count + 1, grid.Rows.Count);
                 Assert.Equal(seed.Count, ambiente.Servidor.Dados.Tabela("AbastecimentosDeCombustiveis").Count);
+                Dialogos.AutoFiltra(tela, "NomeDoItemDeEstoque", f => Dialogos.Marca(f, false));
+                Assert.DoesNotContain(id, ids(grid));
             }
         }
 
@@ -195,7 +204,10 @@ namespace BriviRix.Tests
                 Dialogos.Campo<TextBox>(tela, "tbLocalizar").Text = "Hilux";
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(65m, celula(grid, 1, "Quantidade"));
+                Dialogos.Periodo(tela, "01/11/2026", "31/12/2026");
+                Assert.Equal(2, grid.Rows.Count);
                 Dialogos.Campo<TextBox>(tela, "tbLocalizar").Text = "";
+                Assert.Equal(seed.Count + 1, grid.Rows.Count);
 
                 Dialogos.Ordena(tela, "Quantidade");
                 Assert.Equal(seed.Max(a => (decimal)a["Quantidade"]), celula(grid, 0, "Quantidade"));

@@ -93,6 +93,8 @@ namespace BriviRix.Tests
                 var id = (int)ambiente.Servidor.Dados.Tabela("ManutencoesAgendadas").Last()["Id"];
                 Assert.Equal(new object[] { 6, 3, "Km", 50000m }, new object[] { (int)manutencao(id)["IdItemDeImobilizado"], (int)manutencao(id)["IdTipoDeManutencao"], (string)manutencao(id)["TipoDeCiclo"], (decimal)manutencao(id)["KmPrevisto"] });
                 Assert.Equal(new object[] { leitura(6).ToString("#,##0.00 km"), 50000m.ToString("#,##0.00 km"), null }, ciclo(tela, id));
+                Dialogos.AutoFiltra(tela, "NomeDaCategoriaDeImobilizado", f => Dialogos.Marca(f, false));
+                Assert.Contains(id, ids(tela));
 
                 seleciona(tela, id);
                 var alteracao = new Dialogos(f => { Dialogos.Digita(f, "tbKmRealizado", "50210"); Dialogos.Clica(f, "Salvar"); }, f => Dialogos.Clica(f, "OK"),
@@ -165,10 +167,15 @@ namespace BriviRix.Tests
                 }
                 Assert.Null(manutencao(id));
                 Assert.Equal(semeadas, Dialogos.Grid(tela).Rows.Count);
+                Dialogos.AutoFiltra(tela, "NomeDaCategoriaDeImobilizado", f => Dialogos.Marca(f, false));
+                Assert.DoesNotContain(id, ids(tela));
 
                 busca(tela, "hilux");
                 Assert.Equal(new[] { 6 }, ids(tela));
+                Dialogos.ClicaNoBotao(tela, "btAtualizar");
+                Assert.Equal(new[] { 6 }, ids(tela));
                 busca(tela, "");
+                Assert.Equal(semeadas, ids(tela).Length);
 
                 Dialogos.Ordena(tela, "CodigoDeFrota");
                 Assert.Equal(itens(tela).Select(i => i.CodigoDeFrota).OrderBy(c => c), itens(tela).Select(i => i.CodigoDeFrota));

@@ -49,6 +49,13 @@ namespace BriviRix.Tests
             Dialogos.Busca(tela, texto, () => viewModel.TextoParaBusca);
         }
 
+        /// <summary>Tecla pressionada com o foco no controle dado: com KeyPreview, o KeyDown da tela a recebe antes dele.</summary>
+        private static void tecla(Form tela, Control foco, Keys tecla)
+        {
+            foco.Focus();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { new KeyEventArgs(tecla) });
+        }
+
         private static void preenche(Form dialogo, string bem, string tipo, string tipoDeCiclo, string ciclo, string primeira)
         {
             escolhe(dialogo, "lookupItemDeImobilizado", bem);
@@ -73,6 +80,13 @@ namespace BriviRix.Tests
 
                 busca(tela, "hilux");
                 Assert.Equal(new[] { "CF-07" }, Dialogos.Coluna(tela, "CodigoDeFrota"));
+                var teclas = new Dialogos(f => Dialogos.Clica(f, "No"));
+                using (teclas)
+                {
+                    tecla(tela, Dialogos.Grid(tela), Keys.Delete);
+                    tecla(tela, Dialogos.Campo<TextBox>(tela, "tbLocalizar"), Keys.Delete);
+                }
+                Assert.Equal(new[] { "Confirma exclusão?" }, teclas.Mensagens);
                 busca(tela, "");
 
                 string unidade = null;

@@ -246,6 +246,7 @@ namespace BriviRix.ViewModels
                 {
                     this.abastecimento.IdCentroDeCusto = null;
                     this.abastecimento.NomeDoCentroDeCusto = null;
+                    this.notify(nameof(this.NomeDoCentroDeCusto));
                 }
                 Login.SetPreferencia("ABASTECIMENTO_ID_CONTA_DEBITO", this.abastecimento.IdContaDebito);
                 this.notify(nameof(this.NomeDaContaDebito));

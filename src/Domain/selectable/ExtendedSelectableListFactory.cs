@@ -36,7 +36,7 @@ namespace Domain.selectable
         /// </summary>
         public ExtendedSelectableList Create(List<string> textos, List<int> idsSelecionados = null)
         {
-            return cria(textos, t => textos.IndexOf(t) + 1, t => t, idsSelecionados);
+            return cria(textos.Select((t, i) => (texto: t, id: i + 1)), t => t.id, t => t.texto, idsSelecionados);
         }
 
         private static ExtendedSelectableList cria<T>(IEnumerable<T> itens, Func<T, int> id, Func<T, string> caption, List<int> idsSelecionados)

@@ -199,6 +199,7 @@ namespace BriviRix.ViewModels
                 var abastecimento = new Abastecimento();
                 adapta(dto, abastecimento);
                 abastecimentos.Abastecimentos.Add(abastecimento);
+                filterManager.ReplaceOriginalData(abastecimentos.Abastecimentos.Select(a => new AbastecimentoVM(a)));
                 Abastecimentos.InsertNewItem(Abastecimentos.LastIndex, new AbastecimentoVM(abastecimento));
                 Abastecimentos.ResetBindings();
             }
@@ -260,6 +261,7 @@ namespace BriviRix.ViewModels
                 WebserviceClients.Rest.RestClient.Post("FrotaAPI/AbastecimentosDeCombustiveis/Exclui", vm.Id.Value);
                 Abastecimentos.RemoveAt(indice);
                 abastecimentos.Abastecimentos.Remove(vm.Abastecimento);
+                filterManager.ReplaceOriginalData(abastecimentos.Abastecimentos.Select(a => new AbastecimentoVM(a)));
                 Abastecimentos.ResetBindings();
             }
             catch (ArgumentOutOfRangeException)
@@ -407,6 +409,7 @@ namespace BriviRix.ViewModels
             }
             catch (Exception ex)
             {
+                abastecimentos = new AbastecimentosDeCombustiveisDTO();
                 view.showMessage(ex);
             }
             finally
@@ -420,6 +423,7 @@ namespace BriviRix.ViewModels
             {
                 Abastecimentos.RaiseListChangedEvents = false;
                 Abastecimentos.ClearAll();
+                Abastecimentos.Search(null);
                 foreach (var abastecimento in abastecimentos.Abastecimentos)
                 {
                     Abastecimentos.AddItem(new AbastecimentoVM(abastecimento));

@@ -31,6 +31,8 @@ namespace GRBase.components
 
             if (char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar))
             {
+                var separador = Text.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
+                e.Handled |= char.IsDigit(e.KeyChar) && separador >= 0 && SelectionStart > separador && SelectionLength == 0 && Text.Length - separador - 1 >= AllowedDecimalPlaces;
                 return;
             }
 

@@ -15,7 +15,7 @@ namespace GRBase.generico
         {
             try
             {
-                var fConfig = new FConfiguraImpressao();
+                using var fConfig = new FConfiguraImpressao();
                 fConfig.cbOrientacao.Text = isPaisagem ? "Paisagem" : "Retrato";
                 if (fConfig.ShowDialog() != DialogResult.OK) return;
 

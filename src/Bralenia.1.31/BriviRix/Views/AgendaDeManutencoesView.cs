@@ -36,6 +36,7 @@ namespace BriviRix.Views
             this.lbPeriodoRealizacao.DataBindings.Add("Visible", this.viewModel, "IsFiltrarPeriodoRealizacao");
             this.lbSituacoes.DataBindings.Add("Visible", this.viewModel, "IsFiltrarSituacoes");
             this.panelBotoesDoFiltro.DataBindings.Add("Visible", this.viewModel, "IsBotoesDoFiltroVisiveis");
+            this.tbLocalizar.DataBindings.Add("Text", this.viewModel, "TextoBusca");
         }
 
         public override void AtribuiPermissoes(){
@@ -150,7 +151,7 @@ namespace BriviRix.Views
         }
 
         private void mnSelecionarColunas_Click(Object sender, EventArgs e){
-            var form = new GRBase.selecao.FSelecionaColunas(this.GetType().Name, this.grid.Columns);
+            using var form = new GRBase.selecao.FSelecionaColunas(this.GetType().Name, this.grid.Columns);
             if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;
 

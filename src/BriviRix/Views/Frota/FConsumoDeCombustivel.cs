@@ -288,7 +288,7 @@ namespace BriviRix
 
         private void btSelecionarColunas_Click(object sender, EventArgs e)
         {
-            var view = new FSelecionaColunas(GetType().Name, grid.Columns);
+            using var view = new FSelecionaColunas(GetType().Name, grid.Columns);
             if (view.ShowDialog() != DialogResult.OK)
                 return;
             grid.Refresh();

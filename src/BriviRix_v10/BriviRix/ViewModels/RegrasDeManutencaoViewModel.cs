@@ -484,6 +484,7 @@ namespace BriviRix.ViewModels
             }
             catch (Exception ex)
             {
+                regras = new RegrasDeManutencaoDTO();
                 view.showMessage(ex);
             }
             finally { view.showDefaultCursor(); }
@@ -496,14 +497,17 @@ namespace BriviRix.ViewModels
                 Itens.RaiseListChangedEvents = false;
                 Itens.ClearAll();
                 foreach (var item in regras.Itens) Itens.AddItem(new ItemVM(item));
-                Itens.RaiseListChangedEvents = true;
-                Itens.ResetBindings();
             }
             catch(Exception ex)
             {
                 view.showMessage(ex);
             }
-            finally { view.showDefaultCursor(); }
+            finally
+            {
+                Itens.RaiseListChangedEvents = true;
+                Itens.ResetBindings();
+                view.showDefaultCursor();
+            }
         }
         private void pesquisaRegras()
         {

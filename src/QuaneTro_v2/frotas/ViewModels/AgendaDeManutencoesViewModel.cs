@@ -493,6 +493,8 @@ namespace BriviRix.ViewModels
                 adapta(manutencaoAgendada, item);
 
                 Itens.AddItem(new ItemVM(item));
+                agendaDeManutencoes.Itens.Add(item);
+                filterManager.ReplaceOriginalData(agendaDeManutencoes.Itens.Select(i => new ItemVM(i)));
                 Itens.ResetBindings();
             }
             catch (ArgumentOutOfRangeException) { return; }
@@ -554,6 +556,8 @@ namespace BriviRix.ViewModels
 
                 foreach (var idx in indices.OrderByDescending(i => i))
                     Itens.RemoveAt(idx);
+                agendaDeManutencoes.Itens.RemoveAll(i => ids.Contains(i.Id));
+                filterManager.ReplaceOriginalData(agendaDeManutencoes.Itens.Select(i => new ItemVM(i)));
             }
             catch (ArgumentOutOfRangeException) { return; }
             catch (Exception e)
@@ -630,7 +634,7 @@ namespace BriviRix.ViewModels
                 filterManager.ApplyFilters();
 
                 Itens.Replace(filterManager.FilteredData.ToList());
-                textoBusca = string.Empty;
+                TextoBusca = string.Empty;
             }
             catch (Exception e)
             {
@@ -895,6 +899,7 @@ namespace BriviRix.ViewModels
             }
             catch (Exception e)
             {
+                agendaDeManutencoes = new AgendaDeManutencoesDTO();
                 view.showMessage(e);
             }
             finally
@@ -912,6 +917,7 @@ namespace BriviRix.ViewModels
                 Itens.RaiseListChangedEvents = false;
 
                 Itens.ClearAll();
+                Itens.Search(null);
 
                 foreach (var item in agendaDeManutencoes.Itens)
                 {
@@ -923,9 +929,6 @@ namespace BriviRix.ViewModels
 
                 if (!string.IsNullOrEmpty(textoBusca))
                     Itens.Search(textoBusca);
-
-                Itens.RaiseListChangedEvents = true;
-                Itens.ResetBindings();
             }
             catch (Exception e)
             {
@@ -933,6 +936,8 @@ namespace BriviRix.ViewModels
             }
             finally
             {
+                Itens.RaiseListChangedEvents = true;
+                Itens.ResetBindings();
                 view.showDefaultCursor();
             }
         }

@@ -251,6 +251,7 @@ namespace BriviRix.ViewModels
             }
             catch (Exception ex)
             {
+                naturezas = new List<TipoDeManutencaoDTO>();
                 view.showMessage(ex);
             }
             finally

@@ -19,7 +19,7 @@ namespace BriviRix.Views
 
         public ContaContabilDTO SelecionaContaContabil(bool isMostrarContasInativas)
         {
-            var janela = new SelecaoDeContaContabilView(isMostrarContasInativas);
+            using var janela = new SelecaoDeContaContabilView(isMostrarContasInativas);
 
             janela.ShowDialog();
 
@@ -31,7 +31,7 @@ namespace BriviRix.Views
 
         public CentroDeCustoDTO SelecionaCentroDeCustos()
         {
-            var janela = new SelecaoDeCentroDeCustoView();
+            using var janela = new SelecaoDeCentroDeCustoView();
 
             janela.ShowDialog();
 

@@ -117,13 +117,13 @@ namespace BriviRix.Views
         private void view_Load(object sender, EventArgs e)
         {
             this.showWaitCursor();
-            this.showDefaultCursor();
             AtribuiDataSources();
             AtribuiDataBindings();
             AtribuiPermissoes();
 
             DataGridFacilities.WrapColumnHeaders(this.grid);
             PreferenciasDeColunasCache.AplicaPreferencias(this.GetType().Name, grid.Columns);
+            this.showDefaultCursor();
         }
 
         private void view_KeyDown(object sender, KeyEventArgs e)
@@ -140,7 +140,8 @@ namespace BriviRix.Views
                     btAtualizar_Click(btAtualizar, e);
                     break;
                 case Keys.Delete:
-                    btExcluir_Click(btExcluir, e);
+                    if (grid.Focused)
+                        btExcluir_Click(btExcluir, e);
                     break;
                 case Keys.Escape:
                     this.Close();
@@ -162,7 +163,8 @@ namespace BriviRix.Views
         {
             int firstRow = grid.FirstDisplayedScrollingRowIndex;
             viewModel.AlteraRegra(grid.SelectedIndexes());
-            grid.FirstDisplayedScrollingRowIndex = firstRow;
+            if (firstRow >= 0 && firstRow < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = firstRow;
         }
 
         private void btExcluir_Click(object sender, EventArgs e)
@@ -174,7 +176,7 @@ namespace BriviRix.Views
         {
             try
             {
-                var fConfig = new FConfiguraImpressao();
+                using var fConfig = new FConfiguraImpressao();
                 if (fConfig.ShowDialog() != DialogResult.OK) return;
 
                 this.showWaitCursor();
@@ -229,7 +231,7 @@ namespace BriviRix.Views
 
         private void btSelecionarColunas_Click(object sender, EventArgs e)
         {
-            var view = new GRBase.selecao.FSelecionaColunas(this.GetType().Name, grid.Columns);
+            using var view = new GRBase.selecao.FSelecionaColunas(this.GetType().Name, grid.Columns);
 
             if (view.ShowDialog() != DialogResult.OK) return;
 

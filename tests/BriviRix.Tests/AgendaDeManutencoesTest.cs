@@ -118,7 +118,7 @@ namespace BriviRix.Tests
                 string[] transacoes = null;
                 using (new Dialogos(f => { transacoes = Dialogos.Coluna(f, "Descricao"); Dialogos.Clica(f, "Fechar"); }))
                 {
-                    Dialogos.ClicaNoBotao(tela, "mnAtualizar");
+                    Dialogos.ClicaNoBotao(tela, "mnConsultarLog");
                 }
                 Assert.Equal(new[] { "Inclusão", "Alteração" }, transacoes);
 

@@ -30,7 +30,7 @@ namespace BriviRix.ViewModels
         private string textoBusca;
         private readonly FilterManager<ItemVM> filterManager = new FilterManager<ItemVM>();
         private readonly IAgendaDeManutencoesView view;
-        private bool bz;
+        private bool isBotoesDoFiltroVisiveis;
 
         #endregion
 
@@ -200,12 +200,12 @@ namespace BriviRix.ViewModels
         {
             get
             {
-                return bz;
+                return isBotoesDoFiltroVisiveis;
             }
             private set
             {
-                if (bz == value) return;
-                bz = value;
+                if (isBotoesDoFiltroVisiveis == value) return;
+                isBotoesDoFiltroVisiveis = value;
                 notify(nameof(IsBotoesDoFiltroVisiveis));
             }
         }
@@ -429,11 +429,11 @@ namespace BriviRix.ViewModels
             {
                 ValidadorDeIndices.Valida(indices, true);
 
-                var manutencaoAgendada = Itens.ElementAt(indices.First());
+                var itemVM = Itens.ElementAt(indices.First());
 
-                var descricaoDaTransacao = $"Agenda de manutenções {manutencaoAgendada.Item.Id}".Fmt();
+                var descricaoDaTransacao = $"Agenda de manutenções {itemVM.Item.Id}".Fmt();
 
-                view.ApresentaHistoricoDeTransacoes("AGENDA DE MANUTENÇÕES", manutencaoAgendada.Item.Id, descricaoDaTransacao);
+                view.ApresentaHistoricoDeTransacoes("AGENDA DE MANUTENÇÕES", itemVM.Item.Id, descricaoDaTransacao);
             }
             catch (ArgumentOutOfRangeException) { return; }
             catch (Exception e)
@@ -466,8 +466,8 @@ namespace BriviRix.ViewModels
                 if (tipoDeManutencao is null) return;
 
                 itensSelecionaveis = new ExtendedSelectableListFactory().Create(Constants.Constants.TiposDeCiclosDeManutencao.Valores);
-                var opcaoSelecionada2 = view.SelecionaItem("Selecione o ciclo", itensSelecionaveis);
-                if (opcaoSelecionada2 is null) return;
+                var cicloSelecionado = view.SelecionaItem("Selecione o ciclo", itensSelecionaveis);
+                if (cicloSelecionado is null) return;
 
                 var manutencaoAgendada = new ManutencaoAgendadaDTO
                 {
@@ -480,7 +480,7 @@ namespace BriviRix.ViewModels
                     IdUnidadeDeNegocio = itemDeImobilizado.IdUnidadeDeNegocio,
                     NomeDaCategoriaDeImobilizado = itemDeImobilizado.NomeDaCategoria,
                     NomeDaUnidadeDeNegocio = itemDeImobilizado.NomeDaUnidadeDeNegocio,
-                    TipoDeCiclo = opcaoSelecionada2.Caption
+                    TipoDeCiclo = cicloSelecionado.Caption
                 };
 
                 if (!view.EditaManutencaoAgendada(manutencaoAgendada, false)) return;
@@ -539,7 +539,7 @@ namespace BriviRix.ViewModels
             }
         }
 
-        public void ExcluiOManutencoesAgendadas(IEnumerable<int> indices)
+        public void ExcluiManutencoesAgendadas(IEnumerable<int> indices)
         {
             try
             {

@@ -42,7 +42,7 @@ namespace BriviRix.Views
             this.mnExportarParaPdf = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripDropDownButton1 = new System.Windows.Forms.ToolStripDropDownButton();
-            this.mnAtualizar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnConsultarLog = new System.Windows.Forms.ToolStripMenuItem();
             this.mnSelecionarColunas = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.mnAnexarDocumentos = new System.Windows.Forms.ToolStripMenuItem();
@@ -257,7 +257,7 @@ namespace BriviRix.Views
             // toolStripDropDownButton1
             // 
             this.toolStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnAtualizar,
+            this.mnConsultarLog,
             this.mnSelecionarColunas,
             this.toolStripSeparator1,
             this.mnAnexarDocumentos,
@@ -273,14 +273,14 @@ namespace BriviRix.Views
             this.toolStripDropDownButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripDropDownButton1.ToolTipText = "Mais Ações";
             // 
-            // mnAtualizar
+            // mnConsultarLog
             // 
-            this.mnAtualizar.Image = global::BriviRix.Properties.Resources.script;
-            this.mnAtualizar.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.mnAtualizar.Name = "mnAtualizar";
-            this.mnAtualizar.Size = new System.Drawing.Size(182, 22);
-            this.mnAtualizar.Text = "Consultar log...";
-            this.mnAtualizar.Click += new System.EventHandler(this.mnConsultarLog_Click);
+            this.mnConsultarLog.Image = global::BriviRix.Properties.Resources.script;
+            this.mnConsultarLog.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.mnConsultarLog.Name = "mnConsultarLog";
+            this.mnConsultarLog.Size = new System.Drawing.Size(182, 22);
+            this.mnConsultarLog.Text = "Consultar log...";
+            this.mnConsultarLog.Click += new System.EventHandler(this.mnConsultarLog_Click);
             // 
             // mnSelecionarColunas
             // 
@@ -801,7 +801,7 @@ namespace BriviRix.Views
         private System.Windows.Forms.ToolStripMenuItem miSituacoes;
         private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton1;
         private System.Windows.Forms.ToolStripMenuItem mnSelecionarColunas;
-        private System.Windows.Forms.ToolStripMenuItem mnAtualizar;
+        private System.Windows.Forms.ToolStripMenuItem mnConsultarLog;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem mnAnexarDocumentos;
         private System.Windows.Forms.ToolStripMenuItem mnConsultarAnexos;

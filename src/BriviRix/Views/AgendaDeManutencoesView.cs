@@ -50,8 +50,7 @@ namespace BriviRix.Views
         public bool EditaManutencaoAgendada(ManutencaoAgendadaDTO manutencaoAgendada, bool modoConsulta){
             using (ManutencaoAgendadaView view = new ManutencaoAgendadaView(manutencaoAgendada, modoConsulta)){
                 view.ShowDialog();
-                var dialogResult = view.DialogResult == DialogResult.OK;
-                return dialogResult;
+                return view.DialogResult == DialogResult.OK;
             }
         }
 
@@ -143,7 +142,7 @@ namespace BriviRix.Views
         }
 
         private void btExcluir_Click(Object sender, EventArgs e){
-            this.viewModel.ExcluiOManutencoesAgendadas(DataGridFacilities.SelectedIndexes(this.grid));
+            this.viewModel.ExcluiManutencoesAgendadas(DataGridFacilities.SelectedIndexes(this.grid));
         }
 
         private void btConsultar_Click(Object sender, EventArgs e){

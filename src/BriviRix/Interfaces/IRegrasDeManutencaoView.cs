@@ -5,6 +5,6 @@ namespace BriviRix.Interfaces
 {
     public interface IRegrasDeManutencaoView : IView
     {
-        bool EditaManutencaoAgendada(RegraDeManutencaoDTO regraDeManutencao, bool isModoConsulta);
+        bool EditaRegraDeManutencao(RegraDeManutencaoDTO regraDeManutencao, bool isModoConsulta);
     }
 }

@@ -220,13 +220,13 @@ namespace BriviRix.ViewModels
             get
             {
                 if (Filtro.IdsCategorias == null || !Filtro.IdsCategorias.Any()) return "Categorias";
-                var ciCategorias = CategoriasDeImobilizado
+                var categorias = CategoriasDeImobilizado
                     .Where(c => Filtro.IdsCategorias.Contains(c.Id))
                     .Select(c => c.Nome)
                     .ToList();
-                if (!ciCategorias.Any()) return "Categorias";
-                if (ciCategorias.Count > 1) return $"{ciCategorias.First()} + {ciCategorias.Count - 1}";
-                return ciCategorias.First();
+                if (!categorias.Any()) return "Categorias";
+                if (categorias.Count > 1) return $"{categorias.First()} + {categorias.Count - 1}";
+                return categorias.First();
             }
         }
         public string DescricoesDosTiposDeManutencao
@@ -249,13 +249,13 @@ namespace BriviRix.ViewModels
             get {
                 if (!Filtro.IsFiltrarUnidadesDeNegocio) return string.Empty;
                 if (Filtro.IdsUnidadesDeNegocio == null || !Filtro.IdsUnidadesDeNegocio.Any()) return "Unidades de negócio";
-                var ciUnidades = UnidadesDeNegocio
+                var unidades = UnidadesDeNegocio
                     .Where(c => Filtro.IdsUnidadesDeNegocio.Contains(c.Id))
                     .Select(c => c.Nome)
                     .ToList();
-                if (!ciUnidades.Any()) return "Unidades de negócio";
-                if (ciUnidades.Count > 1) return $"{ciUnidades.First()} + {ciUnidades.Count - 1}";
-                return ciUnidades.First();
+                if (!unidades.Any()) return "Unidades de negócio";
+                if (unidades.Count > 1) return $"{unidades.First()} + {unidades.Count - 1}";
+                return unidades.First();
             }
         }
         public Dictionary<string, string> DescricoesDosFiltros
@@ -283,8 +283,7 @@ namespace BriviRix.ViewModels
             try
             {
                 view.showWaitCursor();
-                var ess = new ExtendedSelectableListFactory();
-                var todasAsCategorias = ess.Create(CategoriasDeImobilizado, Filtro.IdsCategorias);
+                var todasAsCategorias = new ExtendedSelectableListFactory().Create(CategoriasDeImobilizado, Filtro.IdsCategorias);
                 var selecionadas = view
                     .SelecionaMultiplosItens(
                         "Seleciona as categorias",
@@ -308,8 +307,7 @@ namespace BriviRix.ViewModels
             try
             {
                 view.showWaitCursor();
-                var ess = new ExtendedSelectableListFactory();
-                var todosOsTipos = ess.Create(TiposDeManutencao, Filtro.IdsTiposDeManutencao);
+                var todosOsTipos = new ExtendedSelectableListFactory().Create(TiposDeManutencao, Filtro.IdsTiposDeManutencao);
                 var selecionadas = view.SelecionaMultiplosItens(
                     "Seleciona os tipos de manutenção",
                     todosOsTipos,
@@ -332,12 +330,11 @@ namespace BriviRix.ViewModels
             try
             {
                 view.showWaitCursor();
-                var ess = new ExtendedSelectableListFactory();
-                var todosAsUnidadesDeNegocio = ess.Create(UnidadesDeNegocio, Filtro.IdsUnidadesDeNegocio);
+                var todasAsUnidadesDeNegocio = new ExtendedSelectableListFactory().Create(UnidadesDeNegocio, Filtro.IdsUnidadesDeNegocio);
                 var selecionadas = view
                     .SelecionaMultiplosItens(
                         "Seleciona as unidades de negócio",
-                        todosAsUnidadesDeNegocio,
+                        todasAsUnidadesDeNegocio,
                         Filtro.IdsUnidadesDeNegocio,
                         true);
                 if (selecionadas == null) return;
@@ -396,7 +393,7 @@ namespace BriviRix.ViewModels
                     IsAtiva = true,
                     TipoDeCiclo = "Dias"
                 };
-                var editado = view.EditaManutencaoAgendada(regra, false);
+                var editado = view.EditaRegraDeManutencao(regra, false);
                 if (!editado) return;
                 var item = new RegrasDeManutencaoDTO.Item();
                 adapta(regra, item);
@@ -421,7 +418,7 @@ namespace BriviRix.ViewModels
                 var regra = Services.Frota.ConsultaRegraDeManutencao(Login.SessionId, itemVM.Id);
                 if (regra == null) throw new Exception("Agendamento não encontrado!");
                 view.showDefaultCursor();
-                var editado = view.EditaManutencaoAgendada(regra, false);
+                var editado = view.EditaRegraDeManutencao(regra, false);
                 if (!editado) return;
                 adapta(regra, itemVM.Item);
                 Itens.ResetBindings();
@@ -439,8 +436,8 @@ namespace BriviRix.ViewModels
             {
                 if (!IsExclusaoPermitida) return;
                 ValidadorDeIndices.Valida(indices);
-                var itensParaExclusao = view.Confirma("Confirma exclusão?");
-                if (!itensParaExclusao) return;
+                var confirma = view.Confirma("Confirma exclusão?");
+                if (!confirma) return;
                 var excluidos = indices.Select(i => Itens[i]);
                 view.showWaitCursor();
                 Services.Frota.ExcluiRegrasDeManutencao(Login.SessionId, excluidos.Select(i => i.Id).ToArray());
@@ -464,7 +461,7 @@ namespace BriviRix.ViewModels
                 var regra = Services.Frota.ConsultaRegraDeManutencao(Login.SessionId, itemVM.Id);
                 if (regra == null) throw new Exception("Agendamento não encontrado!");
                 view.showDefaultCursor();
-                view.EditaManutencaoAgendada(regra, true);
+                view.EditaRegraDeManutencao(regra, true);
             }
             catch (ArgumentOutOfRangeException) { }
             catch (Exception ex)

@@ -101,7 +101,7 @@ namespace BriviRix.Views
 
         #region Eventos
 
-        public bool EditaManutencaoAgendada(RegraDeManutencaoDTO regraDeManutencao, bool isModoConsulta)
+        public bool EditaRegraDeManutencao(RegraDeManutencaoDTO regraDeManutencao, bool isModoConsulta)
         {
             var view = new RegraDeManutencaoView(regraDeManutencao, isModoConsulta);
 
@@ -181,13 +181,13 @@ namespace BriviRix.Views
 
                 this.showWaitCursor();
 
-                var nomePapel = fConfig.cbPapel.SelectedIndex;
+                var papel = fConfig.cbPapel.SelectedIndex;
                 var isPaisagem = fConfig.cbOrientacao.Text == "Paisagem";
 
                 PdfUtility.PdfViewer.View(
                     FileWriter.Write(
                         PdfUtility.PdfBuilder.Build(
-                            nomePapel,
+                            papel,
                             grid: this.grid,
                             titulo: this.Text,
                             subtitulo: viewModel.DescricoesDosFiltros,
@@ -346,7 +346,7 @@ namespace BriviRix.Views
             viewModel.IsFiltrarUnidadesDeNegocio = false;
         }
 
-        private void btConsultarAgendamento_Click(object sender, EventArgs e)
+        private void btConsultar_Click(object sender, EventArgs e)
         {
             viewModel.ConsultaRegra(grid.SelectedIndexes());
         }
@@ -722,7 +722,7 @@ namespace BriviRix.Views
             btConsultar.Text = "Consultar ";
             btConsultar.TextImageRelation = TextImageRelation.ImageAboveText;
             btConsultar.ToolTipText = "Consultar";
-            btConsultar.Click += new EventHandler(btConsultarAgendamento_Click);
+            btConsultar.Click += new EventHandler(btConsultar_Click);
             //
             // toolStripSeparator1
             //

@@ -7,6 +7,6 @@ namespace BriviRix.Interfaces
     {
         bool EditaAbastecimento(AbastecimentoDeCombustivelDTO abastecimento, bool consultando);
 
-        void ApreseentaHistoricoHorimetro(HistoricoDeHorimetroOdometroDTO historico);
+        void ApresentaHistoricoHorimetro(HistoricoDeHorimetroOdometroDTO historico);
     }
 }

@@ -358,11 +358,11 @@ namespace BriviRix.ViewModels
         {
             get
             {
-                var operacoesFiscais = 
+                var operacoes = 
                     CacheLocal.OperacoesAgricolas
                         .Where(o => o.IsAtiva)
                         .OrderBy(o => o.Nome);
-                List<LookupItem> lookupItems = new LookupItemsFactory().Cria(operacoesFiscais);
+                List<LookupItem> lookupItems = new LookupItemsFactory().Cria(operacoes);
                 return new ExtendedBindingList<LookupItem>(lookupItems);
             }
         }
@@ -593,13 +593,13 @@ namespace BriviRix.ViewModels
             if (this.abastecimento.ItemDeImobilizado?.Id == null || this.abastecimento.ItemDeImobilizado?.Id == 0)
                 mensagens.AppendLine("Veículo/máquina não informado!");
 
-            var isHM = Cache.ParametroDeSistemaCache.Consulta("HORIMETRO_OBRIGATORIO_ABASTECIMENTOS")
+            var isHorimetroObrigatorio = Cache.ParametroDeSistemaCache.Consulta("HORIMETRO_OBRIGATORIO_ABASTECIMENTOS")
                             .ValorAsBool;
 
             var isUnidadeTrabalhoHorimetro = this.abastecimento.ItemDeImobilizado?.UnidadeDeTrabalho == "Hora" ||
                                              this.abastecimento.ItemDeImobilizado?.UnidadeDeTrabalho == "Km";
 
-            if (isUnidadeTrabalhoHorimetro && isHM && this.abastecimento.HorimetroOdometro < 0.1M)
+            if (isUnidadeTrabalhoHorimetro && isHorimetroObrigatorio && this.abastecimento.HorimetroOdometro < 0.1M)
                 mensagens.AppendLine("Leitura do horímetro/odômetro não informada!");
 
             if (this.abastecimento.IdContaDebito == 0)

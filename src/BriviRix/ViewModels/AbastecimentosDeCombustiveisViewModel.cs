@@ -161,20 +161,17 @@ namespace BriviRix.ViewModels
                 if (!IsInclusaoPermitida)
                     return;
                 var anoAgricola = Cache.AnoAgricolaCache.Consulta(DateTime.Now);
-                const string key = "ABASTECIMENTO_ID_CENTRO_CUSTO";
-                var idCentroDeCusto = Login.GetPreferenciaAsInt(key, null);
+                var idCentroDeCusto = Login.GetPreferenciaAsInt("ABASTECIMENTO_ID_CENTRO_CUSTO", null);
                 var centroDeCusto = idCentroDeCusto == null ? null : CacheLocal.CentrosDeCustosAtivos.FirstOrDefault(c => c.Id == idCentroDeCusto.Value);
                 var idContaDebito = IdContaDebito ?? Login.GetPreferenciaAsInt("ABASTECIMENTO_ID_CONTA_DEBITO", 0);
                 var contaContabil = Cache.ContaContabilCache.Contas.FirstOrDefault(c => c.Id == idContaDebito);
-                const string key1 = "ID_FAZENDA";
-                var idFazenda = Login.GetPreferenciaAsInt(key1, null);
+                var idFazenda = Login.GetPreferenciaAsInt("ID_FAZENDA", null);
                 var fazenda = idFazenda == null ? null : CacheLocal.Fazendas.FirstOrDefault(f => f.Id == idFazenda.Value);
                 var idItemDeEstoque = Login.GetPreferenciaAsInt("ABASTECIMENTO_ID_ITEM_DE_ESTOQUE", 0);
                 var itemDeEstoque = idItemDeEstoque == 0 ? null :  Cache.ItemDeEstoqueCache.Consulta(idItemDeEstoque);
                 var idLocalDeArmazenagem = Login.GetPreferenciaAsInt("ID_LOCAL_DE_ARMAZENAGEM", 0);
                 var localDeArmazenagem = idLocalDeArmazenagem == 0 ? null : Cache.LocalDeArmazenagemCache.Consulta(idLocalDeArmazenagem);
-                const string key2 = "ABASTECIMENTO_ID_OPERACAO";
-                var idOperacao = Login.GetPreferenciaAsInt(key2, null);
+                var idOperacao = Login.GetPreferenciaAsInt("ABASTECIMENTO_ID_OPERACAO", null);
                 var operacao = idOperacao == null ? null : CacheLocal.OperacoesAgricolas.FirstOrDefault(o => o.Id == idOperacao);
                 var dto = new AbastecimentoDeCombustivelDTO
                 {
@@ -358,7 +355,7 @@ namespace BriviRix.ViewModels
                 var vm = Abastecimentos[indice];
                 view.showWaitCursor();
                 var dto = WebserviceClients.Rest.RestClient.Get<HistoricoDeHorimetroOdometroDTO>("ImobilizadoAPI/HistoricoDeHorimetroOdometro", vm.Abastecimento.IdItemDeImobilizado);
-                view.ApreseentaHistoricoHorimetro(dto);
+                view.ApresentaHistoricoHorimetro(dto);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -377,7 +374,7 @@ namespace BriviRix.ViewModels
         {
             return filterManager != null && filterManager.IsFiltered(nomeDaPropriedade);
         }
-        public void FiltraAplicacoes(string nomeDaPropriedade)
+        public void Filtra(string nomeDaPropriedade)
         {
             try
             {

@@ -82,7 +82,7 @@ namespace BriviRix.Views
             }
         }
 
-        public void ApreseentaHistoricoHorimetro(HistoricoDeHorimetroOdometroDTO historico)
+        public void ApresentaHistoricoHorimetro(HistoricoDeHorimetroOdometroDTO historico)
         {
             using (var view = new HistoricoDeHorimetroOdometroView(historico))
             {
@@ -205,7 +205,7 @@ namespace BriviRix.Views
 
         private void btFiltrar_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            viewModel.FiltraAplicacoes(e.ClickedItem.Tag as string);
+            viewModel.Filtra(e.ClickedItem.Tag as string);
         }
 
         private void btAtualizar_Click(object sender, EventArgs e)

@@ -51,7 +51,7 @@ namespace BriviRix.ViewModels
         private readonly ITiposDeManutencoesView view;
 
         public ExtendedBindingList<TipoVM> Tipos { get; } = new ExtendedBindingList<TipoVM>();
-        private List<TipoDeManutencaoDTO> naturezas;
+        private List<TipoDeManutencaoDTO> tiposDeManutencao;
 
         public bool IsInclusaoPermitida
         {
@@ -88,9 +88,9 @@ namespace BriviRix.ViewModels
                     IsAtivo = true
                 };
 
-                var buscaFoiRealizada = view.EditaTipoDeManutencao(tipo, false);
+                var editado = view.EditaTipoDeManutencao(tipo, false);
 
-                if (!buscaFoiRealizada)
+                if (!editado)
                 {
                     return;
                 }
@@ -121,24 +121,24 @@ namespace BriviRix.ViewModels
                     return;
                 }
 
-                var vmNatureza = Tipos[indice];
+                var tipoVM = Tipos[indice];
 
                 view.showWaitCursor();
 
                 var tipo = Frota.ConsultaTipoDeManutencao(
                     Login.SessionId,
-                    vmNatureza.Id);
+                    tipoVM.Id);
 
                 view.showDefaultCursor();
 
-                var buscaFoiRealizada = view.EditaTipoDeManutencao(tipo, false);
+                var editado = view.EditaTipoDeManutencao(tipo, false);
 
-                if (!buscaFoiRealizada)
+                if (!editado)
                 {
                     return;
                 }
 
-                TipoDeManutencaoDTO.Copia(tipo, vmNatureza.Tipo);
+                TipoDeManutencaoDTO.Copia(tipo, tipoVM.Tipo);
 
                 Tipos.ResetBindings();
 
@@ -246,12 +246,12 @@ namespace BriviRix.ViewModels
             {
                 view.showWaitCursor();
 
-                naturezas = Frota.ListaTiposDeManutencoes(Login.SessionId)
+                tiposDeManutencao = Frota.ListaTiposDeManutencoes(Login.SessionId)
                     .ToList();
             }
             catch (Exception ex)
             {
-                naturezas = new List<TipoDeManutencaoDTO>();
+                tiposDeManutencao = new List<TipoDeManutencaoDTO>();
                 view.showMessage(ex);
             }
             finally
@@ -267,9 +267,9 @@ namespace BriviRix.ViewModels
                 Tipos.RaiseListChangedEvents = false;
                 Tipos.ClearAll();
 
-                foreach (var natureza in naturezas)
+                foreach (var tipo in tiposDeManutencao)
                 {
-                    var vm = new TipoVM(natureza);
+                    var vm = new TipoVM(tipo);
 
                     Tipos.AddItem(vm);
                 }

@@ -231,10 +231,10 @@ namespace BriviRix
             if (e.RowIndex < grid.Rows.Count - 1)
                 return;
 
-            var entradasSaidasFormat = new[] { "Consumo", "Trabalho", "ConsumoMedio", "RendimentoMedio", "ValorTotalConsumo" };
+            var colunasDoSumario = new[] { "Consumo", "Trabalho", "ConsumoMedio", "RendimentoMedio", "ValorTotalConsumo" };
 
             var column = grid.Columns[e.ColumnIndex];
-            if (entradasSaidasFormat.Contains(column.Name))
+            if (colunasDoSumario.Contains(column.Name))
                 return;
 
             e.Value = "";
@@ -276,9 +276,9 @@ namespace BriviRix
 
                 new HistoricoDeHorimetroOdometroView(historicoDeHorimetroOdometro).ShowDialog();
             }
-            catch (Exception someEx)
+            catch (Exception ex)
             {
-                showMessage(someEx);
+                showMessage(ex);
             }
             finally
             {
@@ -422,11 +422,11 @@ namespace BriviRix
             {
                 get
                 {
-                    var trabalhoPorKm = consumos.Where(c => !c.IsSummary && c.UnidadeDeTrabalho == "Km").Select(c => c.Consumo).Sum();
-                    var consumoPorKm = consumos.Where(c => !c.IsSummary && c.UnidadeDeTrabalho == "Km").Select(c => c.Trabalho).Sum();
+                    var consumoPorKm = consumos.Where(c => !c.IsSummary && c.UnidadeDeTrabalho == "Km").Select(c => c.Consumo).Sum();
+                    var trabalhoPorKm = consumos.Where(c => !c.IsSummary && c.UnidadeDeTrabalho == "Km").Select(c => c.Trabalho).Sum();
 
-                    if (trabalhoPorKm != 0)
-                        return Decimal.Round((consumoPorKm / trabalhoPorKm), 1);
+                    if (consumoPorKm != 0)
+                        return Decimal.Round((trabalhoPorKm / consumoPorKm), 1);
                     else
                         return 0;
                 }

@@ -61,7 +61,7 @@ namespace BriviRix.UserControls
         public bool EditaParametros(ParametrosDeIntegracaoCTASmartDTO parametros)
         {
             ParametrosDeIntegracaoCTASmartView view = new ParametrosDeIntegracaoCTASmartView(parametros);
-            new WindowInteropHelper((Window)view).Owner = this.parentOwner;
+            new WindowInteropHelper(view).Owner = this.parentOwner;
             return view.ShowDialog().GetValueOrDefault();
         }
 

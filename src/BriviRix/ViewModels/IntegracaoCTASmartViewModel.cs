@@ -21,13 +21,13 @@ namespace BriviRix.ViewModels
     {
         private readonly IIntegracaoCTASmartUserControl view;
         private readonly IViewServices viewServices = new ViewServices();
-        private ObservableCollection<TreeItem> cm = new ObservableCollection<TreeItem>();
+        private ObservableCollection<TreeItem> nodes = new ObservableCollection<TreeItem>();
         private ArvoreDeEventosCTASmartDTO arvore;
         private TreeItem nodeSelecionado;
         private List<EventoCTASmartDTO> eventos;
         private EventoVM eventoSelecionado;
         private string textToSearch;
-        private EventoCTASmartDTO cn;
+        private EventoCTASmartDTO evento;
 
         public IntegracaoCTASmartViewModel(IIntegracaoCTASmartUserControl view)
         {
@@ -69,14 +69,14 @@ namespace BriviRix.ViewModels
         public bool IsExcecoesVisiveis => Evento != null && Evento.IsPossuiExcecoes;
         public ObservableCollection<TreeItem> Nodes
         {
-            get => cm;
+            get => nodes;
 
             set
             {
-                if(Equals(cm, value))
+                if(Equals(nodes, value))
                     return;
 
-                cm = value;
+                nodes = value;
                 notify(nameof(Nodes));
             }
         }
@@ -119,14 +119,14 @@ namespace BriviRix.ViewModels
 
         public EventoCTASmartDTO Evento
         {
-            get => cn;
+            get => evento;
 
             private set
             {
-                if(Equals(cn, value))
+                if(Equals(evento, value))
                     return;
 
-                cn = value;
+                evento = value;
                 notify(nameof(IsEventoVisivel));
                 notify(nameof(IsExcecoesVisiveis));
                 notify(nameof(TituloDoEvento));
@@ -158,11 +158,11 @@ namespace BriviRix.ViewModels
                 xDoc.LoadXml(Evento.Dados);
 
                 var sb = new StringBuilder();
-                var xTxt = new XmlTextWriter(new StringWriter(sb));
-                xTxt.Formatting = Formatting.Indented;
+                var xmlTextWriter = new XmlTextWriter(new StringWriter(sb));
+                xmlTextWriter.Formatting = Formatting.Indented;
 
-                xDoc.Save(xTxt);
-                xTxt.Close();
+                xDoc.Save(xmlTextWriter);
+                xmlTextWriter.Close();
 
                 return sb.ToString();
             }

@@ -280,7 +280,7 @@ namespace BriviRix.ViewModels
 					eventos = RestClient.Get<List<EventoNuntecDTO>>("FrotaAPI/IntegracaoNuntec/Eventos", data);
 				}
 				//---
-				var text = textToSearch;
+				var textoAnterior = textToSearch;
 
 				Eventos.ClearAll();
 				TextToSearch = null;
@@ -289,7 +289,7 @@ namespace BriviRix.ViewModels
 					var eventoVm = new EventoVM(evento);
 					Eventos.AddItem(eventoVm);
 				}
-				TextToSearch = text;
+				TextToSearch = textoAnterior;
 
 				notify(nameof(IsEventosVisiveis));
 			}
